@@ -25,7 +25,7 @@ namespace Obmelor
                                       new UsersView(this,100),
                                        new AdministrationView (this,true,true),
                                       new InputsView(this,2),
-                                      new OutputsView(this,false),
+                                      new SOLO.OutputsView(this,false),
                                       new MiscView(this),
                                       new LogView(this),
                                        });

@@ -31,7 +31,7 @@ namespace Obmelor.SOLO
                 // This string must match the property name raised in PropertyChanged.
                 case "SelfUpdatingClockEnabled":
                     // Just handle the Time Zone settings.  Self update clock does not affect the self dial settings
-                    ((IntercomButtonView)m_View).SelfClockChanged(_interMV.SelfUpdatingClockEnabled);
+                    ((IntercomButtonView)_view).SelfClockChanged(_interMV.SelfUpdatingClockEnabled);
                     ((IntercomButtonModelView)_modelView).SelfClockChanged(_interMV.SelfUpdatingClockEnabled);
                     break;
             }

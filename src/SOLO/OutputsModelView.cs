@@ -22,6 +22,7 @@ namespace Obmelor.SOLO
         private SimpleConfigurationData _input2Activate;
         private SimpleConfigurationData _input3Activate;
         private SimpleConfigurationData _input4Activate;
+        private SimpleConfigurationData _callerIDActivates;
 
         /// <summary>
         /// Returns a read-only wrapper so bound lists cannot add or remove the shared options.
@@ -64,6 +65,18 @@ namespace Obmelor.SOLO
         {
             get { return GetConfigurationDataPropertyFromList(_input4Activate, _commonOutputModes, 0); }
             set { SetConfigurationDataProperty("Input4Activate", _input4Activate, value); }
+        }
+
+        public ConfigurationData CallButtonPressedIndication
+        {
+            get { return GetConfigurationDataPropertyFromList(_callButtonPressedIndication, _commonOutputModes, 0); }
+            set { SetConfigurationDataProperty("CallButtonPressedIndication", _callButtonPressedIndication, value); }
+        }
+
+        public ConfigurationData CallerIDActivates
+        {
+            get { return GetConfigurationDataPropertyFromList(_callerIDActivates, _commonOutputModes, 0); }
+            set { SetConfigurationDataProperty("CallerIDActivates", _callerIDActivates, value); }
         }
 
         /// <summary>

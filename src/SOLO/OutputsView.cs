@@ -45,7 +45,7 @@ namespace Obmelor.SOLO
             Refresh();
         }
 
-        public SYLATO.ConfigurationModelView CreateModelView(IList<SOLO.ConfigurationData> model)
+        public SYLATO.ConfigurationModelView CreateModelView(IList<SYLATO.ConfigurationData> model)
         {
             OutputsModelView modelView = new OutputsModelView(model, _isAlba);
 

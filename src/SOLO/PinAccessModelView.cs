@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using Obmelor.SYLATO;
 using System.ComponentModel;
-using Obmelor.Util;
-using Obmelor.DataModel.Response;
 using System.Collections;
 using Obmelor.Properties;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Obmelor.Properties;
 using Obmelor.Utilities;
-using Obmelor.Comparers;
 
 namespace Obmelor.SYLATO
 {

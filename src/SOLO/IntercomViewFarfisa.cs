@@ -6,9 +6,10 @@ using Obmelor.Properties;
 namespace Obmelor.SOLO
 {
     /// <summary>
-    /// The viewgraph for the SOLO R2000 intercom keypad configuration.
+    /// The intercom page: sound settings and the keypad groups, with a third call number for the
+    /// standard model and the button-row choice for ALBA.
     /// </summary>
-    public partial class IntercomViewKeypad : UserControl, IConfigurationControl
+    public partial class IntercomViewFarfisa : UserControl, IConfigurationControl
     {
         private List<BindingSource> _bindings = new List<BindingSource>();
 
@@ -36,14 +37,25 @@ namespace Obmelor.SOLO
         }
 
         private ConfigurationPresenter _presenter;
+        private readonly bool _standardModel;
+        private readonly bool _isAlba;
 
         /// <summary>
         /// Default constructor.
         /// </summary>
         /// <param name="model"></param>
-        public IntercomViewKeypad(DeviceConfiguration model)
+        /// <param name="standardModel">The standard model has a third call number.</param>
+        /// <param name="isAlba">Only ALBA has the button-row choice.</param>
+        public IntercomViewFarfisa(DeviceConfiguration model, bool standardModel, bool isAlba)
         {
             InitializeComponent();
+            // Stored before the presenter is created, since it calls CreateModelView at once.
+            _standardModel = standardModel;
+            _isAlba = isAlba;
+            if (!standardModel)
+                dataGridView1.Columns.Remove(callNumber3DataGridViewTextBoxColumn);
+            labelButtonMode.Visible = isAlba;
+            comboBoxButtonMode.Visible = isAlba;
             
             // Both sources get their DataSource only in CreateModelView.
             _bindings.Add(intercomModelViewBindingSource);
@@ -51,7 +63,7 @@ namespace Obmelor.SOLO
 
             // These are the choices for the drive-output combo column, which shows Description and
             // stores Value.
-            configurationDataBindingSource.DataSource = IntercomKeypadGroup.OutputsSelect;
+            configurationDataBindingSource.DataSource = IntercomKeypadGroupFarfisa.OutputsSelect;
 
             // The presenter is created last, since it receives this view with the bindings and the
             // combo source already set.
@@ -73,7 +85,13 @@ namespace Obmelor.SOLO
         /// <returns>The model view.</returns>
         public ConfigurationModelView CreateModelView(IList<ConfigurationData> model)
         {
-            IntercomModelViewKeypad modelView = new IntercomModelViewKeypad(model);
+            IntercomModelViewFarfisa modelView = new IntercomModelViewFarfisa(model, _standardModel, _isAlba);
+            if (_isAlba)
+            {
+                // The button-row list exists only for ALBA.
+                comboBoxButtonMode.DataSource = modelView.ButtonModes;
+                comboBoxButtonMode.DataBindings.Add("SelectedItem", intercomModelViewBindingSource, "ButtonMode", true);
+            }
 
             // Each call rebinds both sources to the new model view, and the grid rows come from
             // its Groups.

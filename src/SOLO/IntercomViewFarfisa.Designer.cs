@@ -1,6 +1,6 @@
 namespace Obmelor.SOLO
 {
-    partial class IntercomViewKeypad
+    partial class IntercomViewFarfisa
     {
         /// <summary> 
         /// Required designer variable.
@@ -29,7 +29,7 @@ namespace Obmelor.SOLO
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(IntercomViewKeypad));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(IntercomViewFarfisa));
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.groupBoxIntercomSettings = new System.Windows.Forms.GroupBox();
             this.groupBoxSoundSettings = new System.Windows.Forms.GroupBox();
@@ -54,6 +54,9 @@ namespace Obmelor.SOLO
             this.groupNumberDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.callNumber1DataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.callNumber2DataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.callNumber3DataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.labelButtonMode = new System.Windows.Forms.Label();
+            this.comboBoxButtonMode = new System.Windows.Forms.ComboBox();
             this.driveOutputDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.configurationDataBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.redirectDelayDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -84,6 +87,8 @@ namespace Obmelor.SOLO
             this.groupBoxIntercomSettings.Controls.Add(this.numericUpDownDelayNextCall);
             this.groupBoxIntercomSettings.Controls.Add(this.label3);
             this.groupBoxIntercomSettings.Controls.Add(this.label2);
+            this.groupBoxIntercomSettings.Controls.Add(this.labelButtonMode);
+            this.groupBoxIntercomSettings.Controls.Add(this.comboBoxButtonMode);
             resources.ApplyResources(this.groupBoxIntercomSettings, "groupBoxIntercomSettings");
             this.groupBoxIntercomSettings.Name = "groupBoxIntercomSettings";
             this.groupBoxIntercomSettings.TabStop = false;
@@ -115,7 +120,7 @@ namespace Obmelor.SOLO
             // 
             // intercomModelViewBindingSource
             // 
-            this.intercomModelViewBindingSource.DataSource = typeof(Obmelor.SOLO.IntercomModelViewKeypad);
+            this.intercomModelViewBindingSource.DataSource = typeof(Obmelor.SOLO.IntercomModelViewFarfisa);
             // 
             // textBox1
             // 
@@ -225,6 +230,7 @@ namespace Obmelor.SOLO
             this.groupNumberDataGridViewTextBoxColumn,
             this.callNumber1DataGridViewTextBoxColumn,
             this.callNumber2DataGridViewTextBoxColumn,
+            this.callNumber3DataGridViewTextBoxColumn,
             this.driveOutputDataGridViewTextBoxColumn,
             this.redirectDelayDataGridViewTextBoxColumn});
             this.dataGridView1.DataSource = this.intercomKeypadGroupBindingSource;
@@ -256,6 +262,26 @@ namespace Obmelor.SOLO
             this.callNumber2DataGridViewTextBoxColumn.MaxInputLength = 17;
             this.callNumber2DataGridViewTextBoxColumn.Name = "callNumber2DataGridViewTextBoxColumn";
             // 
+            // callNumber3DataGridViewTextBoxColumn
+            // 
+            this.callNumber3DataGridViewTextBoxColumn.DataPropertyName = "CallNumber3";
+            this.callNumber3DataGridViewTextBoxColumn.FillWeight = 83.71284F;
+            resources.ApplyResources(this.callNumber3DataGridViewTextBoxColumn, "callNumber3DataGridViewTextBoxColumn");
+            this.callNumber3DataGridViewTextBoxColumn.MaxInputLength = 17;
+            this.callNumber3DataGridViewTextBoxColumn.Name = "callNumber3DataGridViewTextBoxColumn";
+            // 
+            // labelButtonMode
+            // 
+            resources.ApplyResources(this.labelButtonMode, "labelButtonMode");
+            this.labelButtonMode.Name = "labelButtonMode";
+            // 
+            // comboBoxButtonMode
+            // 
+            resources.ApplyResources(this.comboBoxButtonMode, "comboBoxButtonMode");
+            this.comboBoxButtonMode.DisplayMember = "Description";
+            this.comboBoxButtonMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxButtonMode.Name = "comboBoxButtonMode";
+            // 
             // driveOutputDataGridViewTextBoxColumn
             // 
             this.driveOutputDataGridViewTextBoxColumn.DataPropertyName = "DriveOutput";
@@ -282,15 +308,15 @@ namespace Obmelor.SOLO
             // 
             // intercomKeypadGroupBindingSource
             // 
-            this.intercomKeypadGroupBindingSource.DataSource = typeof(Obmelor.SOLO.IntercomKeypadGroup);
+            this.intercomKeypadGroupBindingSource.DataSource = typeof(Obmelor.SOLO.IntercomKeypadGroupFarfisa);
             // 
-            // IntercomViewKeypad
+            // IntercomViewFarfisa
             // 
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.tableLayoutPanel1);
             this.MinimumSize = new System.Drawing.Size(630, 450);
-            this.Name = "IntercomViewKeypad";
+            this.Name = "IntercomViewFarfisa";
             this.tableLayoutPanel1.ResumeLayout(false);
             this.groupBoxIntercomSettings.ResumeLayout(false);
             this.groupBoxIntercomSettings.PerformLayout();
@@ -336,6 +362,9 @@ namespace Obmelor.SOLO
         private System.Windows.Forms.DataGridViewTextBoxColumn groupNumberDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn callNumber1DataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn callNumber2DataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn callNumber3DataGridViewTextBoxColumn;
+        private System.Windows.Forms.Label labelButtonMode;
+        private System.Windows.Forms.ComboBox comboBoxButtonMode;
         private System.Windows.Forms.DataGridViewComboBoxColumn driveOutputDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn redirectDelayDataGridViewTextBoxColumn;
     }
