@@ -29,7 +29,7 @@ namespace Obmelor
         private IDeviceModel _model;
         private bool _disconnected = true;
         private bool _portsAvailable;
-        private bool _operationsEnabled;
+        private bool _operationsEnabled = true;
         private int _refreshTicks;
 
         private readonly MenuStrip menuStrip = new MenuStrip();

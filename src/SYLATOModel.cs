@@ -1019,13 +1019,13 @@ namespace Obmelor
 
                     Thread.Sleep(2000);  //wait to get all data from the device
                     // Timeouts are short here (400 and 300 ms) because fixed sleeps come before
-                    // the reads. A late reply makes the run cancelled.
-                    _deviceConnection.ReadTo(COMMAND_FINISHED, 400);  //wait for device to send data and set normal mode
+                    // the reads. A late reply makes the run cancelled. Both replies are kept.
+                    data = _deviceConnection.ReadTo(COMMAND_FINISHED, 400);  //wait for device to send data and set normal mode
                     _bgWorker.ReportProgress(33);
                     Thread.Sleep(550);   //wait a little for device to catch up
                     _deviceConnection.Write(GET_LOG_CONFIG);      //fetch all remaining data
 
-                    data = _deviceConnection.ReadTo(COMMAND_FINISHED, 300); //wait for device to send data and set normal mode
+                    data += _deviceConnection.ReadTo(COMMAND_FINISHED, 300); //wait for device to send data and set normal mode
                     _bgWorker.ReportProgress(66);
                     Thread.Sleep(550);  //wait a little for device to catch up
                     _deviceConnection.Write(GET_NEW_LINE); //return to default state

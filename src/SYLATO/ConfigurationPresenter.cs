@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Obmelor.SYLATO
@@ -17,9 +18,42 @@ namespace Obmelor.SYLATO
         {
             _model = model;
             _view = view;
+            PrepareBindings(view);
             _modelView = view.CreateModelView(model.Data);
             model.DataChanged += model_DataChanged;
             model.DataEndEdit += model_DataEndEdit;
+        }
+
+        /// <summary>
+        /// Mono ignores the formattingEnabled argument of a Binding, so a value the control can't
+        /// take throws instead of being reported; it is set here as the pages ask. A page may also
+        /// remove the bindings of controls it hides, which Mono keeps attached to their source, so
+        /// those are told to neither read nor write, as they would be on .NET.
+        /// </summary>
+        private static void PrepareBindings(IConfigurationControl view)
+        {
+            JoinBindingContext((Control)view, ((Control)view).BindingContext);
+            foreach (var source in view.Bindings)
+                foreach (Binding binding in source.CurrencyManager.Bindings)
+                    if (binding.Control != null && !binding.Control.DataBindings.Cast<Binding>().Contains(binding))
+                    {
+                        binding.ControlUpdateMode = ControlUpdateMode.Never;
+                        binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                    }
+                    else
+                        binding.FormattingEnabled = true;
+        }
+
+        /// <summary>
+        /// Mono gives the bindings of controls nested deeper in a page no binding manager; handing
+        /// each such control the page's binding context completes them.
+        /// </summary>
+        private static void JoinBindingContext(Control control, BindingContext context)
+        {
+            if (control.DataBindings.Count > 0 && control.BindingContext != context)
+                control.BindingContext = context;
+            foreach (Control child in control.Controls)
+                JoinBindingContext(child, context);
         }
 
         /// <summary>

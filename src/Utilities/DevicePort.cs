@@ -20,9 +20,9 @@ namespace Obmelor.Utilities
 
         public static string[] GetConnectionOptions()
         {
-            // Ports are sorted by number, so COM10 comes after COM2; a name that is not "COM" plus
-            // digits makes Convert.ToInt16 throw.
-            return (from s in SerialPort.GetPortNames() orderby Convert.ToInt16(s.Replace("COM", ""), 10) select s).ToArray();
+            // Ports are sorted by name and then by number, so COM10 comes after COM2 and
+            // /dev/ttyS10 after /dev/ttyS2; no name throws.
+            return (from s in SerialPort.GetPortNames() orderby s.TrimEnd("0123456789".ToCharArray()), s.Length, s select s).ToArray();
         }
 
         public void Open()
