@@ -20,6 +20,7 @@ namespace Obmelor.SYLATO
             _view = view;
             PrepareBindings(view);
             _modelView = view.CreateModelView(model.Data);
+            _modelView.PropertyChanged += modelView_PropertyChanged;
             model.DataChanged += model_DataChanged;
             model.DataEndEdit += model_DataEndEdit;
         }
@@ -67,15 +68,31 @@ namespace Obmelor.SYLATO
         }
 
         /// <summary>
-        /// Commits the page's pending edits into the entries.
+        /// Commits the page's pending edit, the one in its active control, into the entries.
         /// </summary>
         protected virtual void model_DataEndEdit(object sender, EventArgs e)
         {
-            var container = _view as ContainerControl;
-            if (container != null)
-                container.ValidateChildren();
+            var active = _view as Control;
+            while (active is ContainerControl && ((ContainerControl)active).ActiveControl != null)
+                active = ((ContainerControl)active).ActiveControl;
+            var grid = active as DataGridView;
+            if (grid != null)
+                grid.EndEdit();
+            foreach (Binding binding in active.DataBindings)
+                binding.WriteValue();
             foreach (var binding in _view.Bindings)
                 binding.EndEdit();
+        }
+
+        /// <summary>
+        /// Mono does not pass a model view's change notices on to the other controls bound to it;
+        /// they read the model view again here.
+        /// </summary>
+        private void modelView_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            foreach (var binding in _view.Bindings)
+                if (binding.DataSource == _modelView)
+                    binding.ResetCurrentItem();
         }
     }
 }
