@@ -73,7 +73,7 @@ namespace Obmelor.SYLATO
         protected virtual void model_DataEndEdit(object sender, EventArgs e)
         {
             var active = _view as Control;
-            while (active is ContainerControl && ((ContainerControl)active).ActiveControl != null)
+            while (active.DataBindings.Count == 0 && active is ContainerControl && ((ContainerControl)active).ActiveControl != null)
                 active = ((ContainerControl)active).ActiveControl;
             var grid = active as DataGridView;
             if (grid != null)
