@@ -363,6 +363,7 @@ namespace Obmelor
       this.checkBoxEnableUpdates.TabIndex = 8;
       this.checkBoxEnableUpdates.Text = "Enable automatic software updates";
       this.checkBoxEnableUpdates.UseVisualStyleBackColor = true;
+      this.checkBoxEnableUpdates.CheckedChanged += new System.EventHandler(this.checkBoxEnableUpdates_CheckedChanged_1);
       // 
       // groupBox1
       // 
@@ -397,6 +398,7 @@ namespace Obmelor
       this.checkBoxSecondaryAddress.TabIndex = 6;
       this.checkBoxSecondaryAddress.Text = "(optional)";
       this.checkBoxSecondaryAddress.UseVisualStyleBackColor = true;
+      this.checkBoxSecondaryAddress.CheckedChanged += new System.EventHandler(this.checkBoxSecondaryAddress_CheckedChanged_1);
       // 
       // checkBoxPrimaryAddress
       // 

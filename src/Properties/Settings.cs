@@ -16,6 +16,18 @@ namespace Obmelor.Properties
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Mono writes a user setting that was not set since loading as empty, so each one is set
+        /// to its own value before saving.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty property in Properties)
+                if (property.Attributes[typeof(UserScopedSettingAttribute)] != null)
+                    this[property.Name] = this[property.Name];
+            base.Save();
+        }
+
         [ApplicationScopedSetting]
         [DefaultSettingValue("Obmelor")]
         public string ApplicationName
