@@ -338,7 +338,7 @@ namespace Obmelor
             menuStrip.Items.AddRange(new ToolStripItem[] { menuFile, menuDevice, menuOptions });
             foreach (var option in Languages)
             {
-                var item = new ToolStripMenuItem(option.Language) { Checked = option.UICultureName == Properties.Settings.Default.Language };
+                var item = new ToolStripMenuItem(option.Language) { Checked = option.UICultureName == (Properties.Settings.Default.Language == "" ? "en" : Properties.Settings.Default.Language) };
                 var chosen = option;
                 item.Click += (s, e) => ChangeLanguage(chosen);
                 menuLanguage.DropDownItems.Add(item);

@@ -23,3 +23,5 @@ fi
 python3 "$here/device/device.py" --model "${DEVICE_MODEL:-standard}" --mode "${DEVICE_MODE:-normal}" & pids+=($!)
 sleep 1
 LD_PRELOAD="$work/modemlines.so" "$work/Obmelor" "$root/src/bin/Release/net48/Obmelor.exe"
+# A language change restarts the program; the stand-ins stay while a copy runs.
+while pgrep -f "$work/Obmelor " >/dev/null; do sleep 1; done

@@ -20,7 +20,8 @@ namespace Obmelor.Tests
     {
         public static readonly string Root = FindRoot();
         private readonly List<Process> _processes = new List<Process>();
-        private readonly System.Windows.Forms.Timer _boxCloser = new System.Windows.Forms.Timer { Interval = 100 };
+        private readonly Thread _boxCloser;
+        private volatile bool _disposed;
 
         /// <summary>Texts of the message boxes shown so far.</summary>
         public readonly List<string> Messages = new List<string>();
@@ -30,7 +31,14 @@ namespace Obmelor.Tests
 
         public Harness(bool window = true)
         {
-            _boxCloser.Tick += (s, e) => CloseMessageBoxes();
+            _boxCloser = new Thread(() =>
+            {
+                while (!_disposed)
+                {
+                    Thread.Sleep(100);
+                    CloseMessageBoxes();
+                }
+            }) { IsBackground = true };
             _boxCloser.Start();
             if (window)
             {
@@ -148,13 +156,24 @@ namespace Obmelor.Tests
 
         private void CloseMessageBoxes()
         {
-            foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+            Form[] boxes;
+            try
             {
-                var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                Messages.Add(text != null ? (string)text.GetValue(box) : box.Text);
-                box.DialogResult = Answer;
-                box.Close();
+                boxes = Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.IsHandleCreated).ToArray();
             }
+            catch (InvalidOperationException)
+            {
+                return;
+            }
+            foreach (var box in boxes)
+                box.BeginInvoke(new MethodInvoker(() =>
+                {
+                    if (box.IsDisposed || !box.Visible)
+                        return;
+                    Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.DialogResult = Answer;
+                    box.Close();
+                }));
         }
 
         public void Dispose()
@@ -169,7 +188,12 @@ namespace Obmelor.Tests
                 Window.Dispose();
             }
             Pump(100);
-            _boxCloser.Dispose();
+            _disposed = true;
+            StopStandIns();
+        }
+
+        public void StopStandIns()
+        {
             foreach (var process in _processes.Where(p => !p.HasExited))
             {
                 Process.Start("kill", "-TERM " + process.Id).WaitForExit();
