@@ -242,7 +242,7 @@ namespace Obmelor
         private void timer_Tick(object sender, EventArgs e)
         {
             UpdatePorts();
-            if (_model.Connected && _operationsEnabled && !_model.OperationInProgress && ++_refreshTicks >= 10)
+            if (_model.Connected && _operationsEnabled && !_model.OperationInProgress && ++_refreshTicks >= 30)
             {
                 _refreshTicks = 0;
                 _controller.RefreshSignalAndTime(false);
