@@ -113,8 +113,11 @@ namespace Obmelor
         public IEnumerable<ConfigurationCommand> GetConfigurationCommands()
         {
             OnDataEndEdit();
-            return _data.Where(d => d.Sendable && DeviceValue(d) != d.GetCommand().Command)
-                        .Select(d => d.GetCommand()).ToList();
+            return (from d in _data
+                    where d.Sendable
+                    let command = d.GetCommand()
+                    where DeviceValue(d) != command.Command
+                    select command).ToList();
         }
 
         /// <summary>

@@ -125,7 +125,9 @@ namespace WebUpdater
             {
                 try
                 {
-                    var remote = FirstLine(new WebClient().DownloadString(server + _versionFile));
+                    string remote;
+                    using (var client = new WebClient())
+                        remote = FirstLine(client.DownloadString(server + _versionFile));
                     _server = server;
                     return new Version(remote) > _localVersion ? UpdateOperationResult.UpdatesAvailable : UpdateOperationResult.NoUpdatesAvailable;
                 }
