@@ -43,7 +43,7 @@ namespace Obmelor
         private readonly ToolStripMenuItem menuCancel = new ToolStripMenuItem("C&ancel operation");
         private readonly ToolStripMenuItem menuRebootSystem = new ToolStripMenuItem("Reboot s&ystem");
         private readonly ToolStripMenuItem menuRebootGsm = new ToolStripMenuItem("Reboot &GSM module");
-        private readonly ToolStripMenuItem menuRefresh = new ToolStripMenuItem("Re&fresh signal and time");
+        private readonly ToolStripMenuItem menuReadDeviceInfo = new ToolStripMenuItem("Read device &information");
         private readonly ToolStripMenuItem menuDeviceType = new ToolStripMenuItem("Device &type");
         private readonly ToolStripMenuItem menuLanguage = new ToolStripMenuItem("&Language");
         private readonly ToolStripMenuItem menuServerSettings = new ToolStripMenuItem("Update &server settings...");
@@ -71,6 +71,7 @@ namespace Obmelor
             InitializeComponent();
             TextBoxWriter.Initialize(richTextBoxTraffic);
             _controller = new MainController(this);
+            timer.Interval = 1000;
             timer.Tick += timer_Tick;
             timer.Start();
         }
@@ -215,7 +216,7 @@ namespace Obmelor
             comboBoxPorts.Enabled = _disconnected && _portsAvailable && idle;
             buttonConnect.Enabled = menuConnect.Enabled = _disconnected && _portsAvailable && idle && comboBoxPorts.SelectedItem != null;
             buttonDisconnect.Enabled = menuDisconnect.Enabled = connected && idle;
-            menuRead.Enabled = menuSend.Enabled = menuRebootSystem.Enabled = menuRebootGsm.Enabled = menuRefresh.Enabled = connected && idle;
+            menuRead.Enabled = menuSend.Enabled = menuRebootSystem.Enabled = menuRebootGsm.Enabled = menuReadDeviceInfo.Enabled = connected && idle;
             menuCancel.Enabled = !idle;
             menuDeviceType.Enabled = _disconnected && idle;
             menuLoad.Enabled = menuSave.Enabled = idle;
@@ -274,7 +275,12 @@ namespace Obmelor
         private void model_PropertyChanging(object sender, PropertyChangingEventArgs e)
         {
             if (e.PropertyName == "Tabs")
+            {
+                // Mono moves the focus of a removed page's control to the tab control while its
+                // pages are being removed, and then reads a page that is gone: focus it first.
+                tabControl.Focus();
                 tabControl.TabPages.Clear();
+            }
         }
 
         private void model_PropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -312,6 +318,18 @@ namespace Obmelor
             _controller.SendConfiguration();
         }
 
+        /// <summary>
+        /// Not while a device operation runs; the item stays disabled until the check has ended.
+        /// </summary>
+        private void CheckForUpdates()
+        {
+            if (_controller.CheckOperationInProgress())
+                return;
+            UpdateInProgress = true;
+            if (ApplicationUpdateRequest != null)
+                ApplicationUpdateRequest(this, EventArgs.Empty);
+        }
+
         private void ChangeLanguage(LanguageOption option)
         {
             Properties.Settings.Default.Language = option.UICultureName;
@@ -333,7 +351,7 @@ namespace Obmelor
             var menuOptions = new ToolStripMenuItem("&Options");
             menuFile.DropDownItems.AddRange(new ToolStripItem[] { menuLoad, menuSave, new ToolStripSeparator(), menuExit });
             menuDevice.DropDownItems.AddRange(new ToolStripItem[] { menuConnect, menuDisconnect, new ToolStripSeparator(), menuRead, menuSend, menuCancel,
-                                                                    new ToolStripSeparator(), menuRebootSystem, menuRebootGsm, menuRefresh, new ToolStripSeparator(), menuDeviceType });
+                                                                    new ToolStripSeparator(), menuRebootSystem, menuRebootGsm, menuReadDeviceInfo, new ToolStripSeparator(), menuDeviceType });
             menuOptions.DropDownItems.AddRange(new ToolStripItem[] { menuLanguage, menuServerSettings, menuCheckUpdates });
             menuStrip.Items.AddRange(new ToolStripItem[] { menuFile, menuDevice, menuOptions });
             foreach (var option in Languages)
@@ -354,9 +372,9 @@ namespace Obmelor
             menuCancel.Click += (s, e) => _controller.DeviceOperationCancel();
             menuRebootSystem.Click += (s, e) => { if (MessageBoxHelper.ConfirmWarning("Reboot the device?")) _controller.RebootSystem(); };
             menuRebootGsm.Click += (s, e) => { if (MessageBoxHelper.ConfirmWarning("Restart the device's GSM module?")) _controller.RebootGsm(); };
-            menuRefresh.Click += (s, e) => _controller.RefreshSignalAndTime(true);
+            menuReadDeviceInfo.Click += (s, e) => _controller.ReadDeviceInfo(true);
             menuServerSettings.Click += (s, e) => { using (var window = new ServerSettingsWindow(this)) window.ShowDialog(this); };
-            menuCheckUpdates.Click += (s, e) => { if (ApplicationUpdateRequest != null) ApplicationUpdateRequest(this, EventArgs.Empty); };
+            menuCheckUpdates.Click += (s, e) => CheckForUpdates();
 
             var top = new Panel { Dock = DockStyle.Top, Height = 120 };
             top.Controls.Add(new Label { Text = "&Port:", Location = new Point(10, 12), Size = new Size(40, 21) });

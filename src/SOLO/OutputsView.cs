@@ -19,14 +19,16 @@ namespace Obmelor.SOLO
             // Rows 0 and 1 hold the two outputs; the designer already puts groupBox1 in row 2.
             tableLayoutPanel1.Controls.Add(new SYLATO.SingleOutputView(model, 2, Resources.SwitchedVolts) { Dock = DockStyle.Fill }, 0, 1);
 
-            // The input 3, input 4 and call-button controls keep their designer bindings and are
-            // only hidden; CreateModelView gives them no item list.
+            // The input 3, input 4, call-button and caller-ID controls keep their designer bindings
+            // and are only hidden; CreateModelView gives them no item list.
             labelInput3ActivatesOutput.Visible = false;
             comboBoxInput3Activates.Visible = false;
             labelInput4ActivatesOutput.Visible = false;
             comboBoxInput4Activates.Visible = false;
             comboBoxCallButtonPressed.Visible = false;
             label3.Visible = false;
+            labelOutputSpecific.Visible = false;
+            comboBoxCallerIDActivatesOutput.Visible = false;
 
             // Added before the presenter receives this view, so Bindings already holds the source
             // if the presenter reads it while being built.

@@ -21,6 +21,8 @@ PROMPT = b"\n\rZ4\\>"
 NAMES = {"standard": "GSM intercom obdeLor", "extended": "GSM intercom obdeLor",
          "alba": "GSM intercom ALBA", "incompatible": "GSM gate opener XR"}
 LOG_SETTINGS = ("ALC", "LOGN", "LOGI")
+# Each signal request reports the next of these levels: (0-5 level, dBm, the number in brackets).
+SIGNALS = ((4, -71, 20), (3, -81, 16), (2, -91, 11), (5, -59, 27))
 
 
 class Device:
@@ -29,6 +31,7 @@ class Device:
         self.model = model
         self.mode = mode              # normal, test, modem or stuck
         self.modem_polls = 0
+        self.signals = 0
         self.lock = threading.Lock()
         self.settings = {}            # base name -> (name as written, value)
         for pair in ("MIC=20", "SPK=8", "LOT=45", "KPA4=+38640123456", "CLP1=+38641111111",
@@ -72,7 +75,8 @@ class Device:
 
     def signal_later(self):
         time.sleep(0.5)
-        self.reply(["Signal strength: 4 (-71 dBm (20))"])
+        self.reply(["Signal strength: %d (%d dBm (%d))" % SIGNALS[self.signals % len(SIGNALS)]])
+        self.signals += 1
 
     def command(self, line):
         if line == "":
@@ -144,12 +148,11 @@ def main():
     parser = argparse.ArgumentParser(description=__doc__.splitlines()[0])
     parser.add_argument("--model", choices=sorted(NAMES), default="standard")
     parser.add_argument("--mode", choices=["normal", "test", "modem", "stuck"], default="normal")
-    parser.add_argument("--link", help="path of the port link (default: a free /dev/ttyUSB<n>)")
     args = parser.parse_args()
 
     master, slave = pty.openpty()
     tty.setraw(slave)
-    link = args.link or free_link()
+    link = free_link()
     os.symlink(os.ttyname(slave), link)
 
     def stop(*_):

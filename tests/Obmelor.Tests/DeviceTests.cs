@@ -166,7 +166,9 @@ namespace Obmelor.Tests
                 h.Controller.RefreshSignalAndTime(false);
                 h.Idle();
                 Assert.Empty(logged);
-                Assert.Equal(4, h.Model.SignalStrength);
+                // The stand-in's level went from 4 (20) at connect to 3 (16).
+                Assert.Equal(3, h.Model.SignalStrength);
+                Assert.Equal("16", h.Model.SignalStrengthExtended);
                 Assert.True(h.Model.Connected);
             }
         }

@@ -9,7 +9,7 @@ using Xunit;
 namespace Obmelor.Tests
 {
     /// <summary>
-    /// The main window's own jobs: the port list, the traffic pane, the prompts and exit.
+    /// The main window's own jobs: the port list, the traffic pane, the menus, the prompts and exit.
     /// </summary>
     public class WindowTests
     {
@@ -19,7 +19,7 @@ namespace Obmelor.Tests
         }
 
         [Fact]
-        public void ThePortListShowsTheDevicesPortAndTheTrafficPaneShowsWhatWasSaid()
+        public void ThePortListTheTrafficPaneAndTheDeviceAndUpdateMenusWork()
         {
             using (var h = new Harness())
             {
@@ -35,6 +35,25 @@ namespace Obmelor.Tests
                 Assert.Contains("Space", traffic);
                 Assert.Contains("Status report", traffic);
                 Assert.False(Harness.Field<ToolStripMenuItem>(h.Window, "menuDeviceType").Enabled);
+
+                // The stand-in reports the next signal level at each request.
+                ((IMainWindow)h.Window).ResetText();
+                Click(h.Window, "menuReadDeviceInfo");
+                h.Idle();
+                Assert.Equal(3, h.Model.SignalStrength);
+                traffic = Harness.Field<RichTextBox>(h.Window, "richTextBoxTraffic").Text;
+                Assert.Contains("Keypad fields", traffic);
+                Assert.Contains("-81 dBm", traffic);
+
+                int updateRequests = 0;
+                h.Window.ApplicationUpdateRequest += (s, e) => updateRequests++;
+                h.Controller.ReadConfiguration();
+                Click(h.Window, "menuCheckUpdates");
+                h.Idle();
+                Assert.Equal(0, updateRequests);
+                Click(h.Window, "menuCheckUpdates");
+                Assert.Equal(1, updateRequests);
+                Assert.False(Harness.Field<ToolStripMenuItem>(h.Window, "menuCheckUpdates").Enabled);
             }
         }
 
@@ -53,6 +72,21 @@ namespace Obmelor.Tests
                 h.Idle();
                 Assert.True(h.Model.Connected);
                 Assert.Equal(2, h.Messages.Count);
+            }
+        }
+
+        [Fact]
+        public void ThePagesAreReplacedWhileAPageControlHasFocus()
+        {
+            using (var h = new Harness())
+            {
+                var field = Harness.Find<Control>(h.Page<IntercomViewFarfisa>(), "numericUpDownDelayNextCall");
+                field.Focus();
+                Assert.True(field.ContainsFocus);
+                h.Controller.DeviceTypeChanged("ALBA");
+                Harness.Pump(300);
+                Assert.True(h.Window.Visible);
+                Assert.Equal(h.Model.Tabs, Harness.Field<TabControl>(h.Window, "tabControl").TabPages.Cast<TabPage>());
             }
         }
 
