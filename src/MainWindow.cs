@@ -33,21 +33,21 @@ namespace Obmelor
         private int _refreshTicks;
 
         private readonly MenuStrip menuStrip = new MenuStrip();
-        private readonly ToolStripMenuItem menuLoad = new ToolStripMenuItem("&Load configuration...");
-        private readonly ToolStripMenuItem menuSave = new ToolStripMenuItem("&Save configuration...");
-        private readonly ToolStripMenuItem menuExit = new ToolStripMenuItem("E&xit");
-        private readonly ToolStripMenuItem menuConnect = new ToolStripMenuItem("&Connect");
-        private readonly ToolStripMenuItem menuDisconnect = new ToolStripMenuItem("&Disconnect");
-        private readonly ToolStripMenuItem menuRead = new ToolStripMenuItem("&Read configuration");
-        private readonly ToolStripMenuItem menuSend = new ToolStripMenuItem("S&end configuration");
-        private readonly ToolStripMenuItem menuCancel = new ToolStripMenuItem("C&ancel operation");
-        private readonly ToolStripMenuItem menuRebootSystem = new ToolStripMenuItem("Reboot s&ystem");
-        private readonly ToolStripMenuItem menuRebootGsm = new ToolStripMenuItem("Reboot &GSM module");
-        private readonly ToolStripMenuItem menuReadDeviceInfo = new ToolStripMenuItem("Read device &information");
-        private readonly ToolStripMenuItem menuDeviceType = new ToolStripMenuItem("Device &type");
-        private readonly ToolStripMenuItem menuLanguage = new ToolStripMenuItem("&Language");
-        private readonly ToolStripMenuItem menuServerSettings = new ToolStripMenuItem("Update &server settings...");
-        private readonly ToolStripMenuItem menuCheckUpdates = new ToolStripMenuItem("Check for &updates");
+        private readonly ToolStripMenuItem menuLoad = new ToolStripMenuItem(Properties.Resources.MenuLoadConfiguration);
+        private readonly ToolStripMenuItem menuSave = new ToolStripMenuItem(Properties.Resources.MenuSaveConfiguration);
+        private readonly ToolStripMenuItem menuExit = new ToolStripMenuItem(Properties.Resources.MenuExit);
+        private readonly ToolStripMenuItem menuConnect = new ToolStripMenuItem(Properties.Resources.MenuConnect);
+        private readonly ToolStripMenuItem menuDisconnect = new ToolStripMenuItem(Properties.Resources.MenuDisconnect);
+        private readonly ToolStripMenuItem menuRead = new ToolStripMenuItem(Properties.Resources.MenuReadConfiguration);
+        private readonly ToolStripMenuItem menuSend = new ToolStripMenuItem(Properties.Resources.MenuSendConfiguration);
+        private readonly ToolStripMenuItem menuCancel = new ToolStripMenuItem(Properties.Resources.MenuCancelOperation);
+        private readonly ToolStripMenuItem menuRebootSystem = new ToolStripMenuItem(Properties.Resources.MenuRebootSystem);
+        private readonly ToolStripMenuItem menuRebootGsm = new ToolStripMenuItem(Properties.Resources.MenuRebootGsm);
+        private readonly ToolStripMenuItem menuReadDeviceInfo = new ToolStripMenuItem(Properties.Resources.MenuReadDeviceInfo);
+        private readonly ToolStripMenuItem menuDeviceType = new ToolStripMenuItem(Properties.Resources.MenuDeviceType);
+        private readonly ToolStripMenuItem menuLanguage = new ToolStripMenuItem(Properties.Resources.MenuLanguage);
+        private readonly ToolStripMenuItem menuServerSettings = new ToolStripMenuItem(Properties.Resources.MenuServerSettings);
+        private readonly ToolStripMenuItem menuCheckUpdates = new ToolStripMenuItem(Properties.Resources.MenuCheckForUpdates);
         private readonly ComboBox comboBoxPorts = new ComboBox();
         private readonly Button buttonConnect = new Button();
         private readonly Button buttonDisconnect = new Button();
@@ -163,7 +163,7 @@ namespace Obmelor
 
         public void SaveConfigurationPrompt()
         {
-            using (var dialog = new SaveFileDialog { Filter = ConfigurationFilter })
+            using (var dialog = new SaveFileDialog { Filter = Properties.Resources.ConfigurationFileFilter })
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                     _controller.SaveConfiguration(dialog.FileName);
@@ -206,8 +206,6 @@ namespace Obmelor
         }
 
         #endregion
-
-        private const string ConfigurationFilter = "Configuration files (*.xml)|*.xml|All files (*.*)|*.*";
 
         private void UpdateControls()
         {
@@ -259,12 +257,12 @@ namespace Obmelor
         private void ShowDeviceInfo()
         {
             labelName.Text = _model.Name;
-            labelFirmware.Text = "Firmware: " + _model.Firmware;
-            labelReleaseDate.Text = "Released: " + _model.FWReleaseDate;
-            labelTime.Text = "Time: " + _model.DeviceTime;
-            labelStatus.Text = "Status: " + _model.Status;
-            labelSignal.Text = "Signal: " + _model.SignalStrengthExtended;
-            labelSource.Text = "Configuration: " + _model.ConfigurationSource;
+            labelFirmware.Text = string.Format(Properties.Resources.FirmwareLabel, _model.Firmware);
+            labelReleaseDate.Text = string.Format(Properties.Resources.ReleasedLabel, _model.FWReleaseDate);
+            labelTime.Text = string.Format(Properties.Resources.TimeLabel, _model.DeviceTime);
+            labelStatus.Text = string.Format(Properties.Resources.StatusLabel, _model.Status);
+            labelSignal.Text = string.Format(Properties.Resources.SignalLabel, _model.SignalStrengthExtended);
+            labelSource.Text = string.Format(Properties.Resources.ConfigurationLabel, _model.ConfigurationSource);
             signalStrengthControl.SignalStrength = _model.SignalStrength;
             progressBar.Value = Math.Max(0, Math.Min(100, _model.OperationProgress));
             foreach (ToolStripMenuItem item in menuDeviceType.DropDownItems)
@@ -305,7 +303,7 @@ namespace Obmelor
 
         private void LoadConfiguration()
         {
-            using (var dialog = new OpenFileDialog { Filter = ConfigurationFilter })
+            using (var dialog = new OpenFileDialog { Filter = Properties.Resources.ConfigurationFileFilter })
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                     _controller.LoadConfiguration(dialog.FileName);
@@ -346,9 +344,9 @@ namespace Obmelor
 
         private void InitializeComponent()
         {
-            var menuFile = new ToolStripMenuItem("&File");
-            var menuDevice = new ToolStripMenuItem("&Device");
-            var menuOptions = new ToolStripMenuItem("&Options");
+            var menuFile = new ToolStripMenuItem(Properties.Resources.MenuFile);
+            var menuDevice = new ToolStripMenuItem(Properties.Resources.MenuDevice);
+            var menuOptions = new ToolStripMenuItem(Properties.Resources.MenuOptions);
             menuFile.DropDownItems.AddRange(new ToolStripItem[] { menuLoad, menuSave, new ToolStripSeparator(), menuExit });
             menuDevice.DropDownItems.AddRange(new ToolStripItem[] { menuConnect, menuDisconnect, new ToolStripSeparator(), menuRead, menuSend, menuCancel,
                                                                     new ToolStripSeparator(), menuRebootSystem, menuRebootGsm, menuReadDeviceInfo, new ToolStripSeparator(), menuDeviceType });
@@ -370,21 +368,21 @@ namespace Obmelor
             menuRead.Click += (s, e) => _controller.ReadConfiguration();
             menuSend.Click += (s, e) => SendConfiguration();
             menuCancel.Click += (s, e) => _controller.DeviceOperationCancel();
-            menuRebootSystem.Click += (s, e) => { if (MessageBoxHelper.ConfirmWarning("Reboot the device?")) _controller.RebootSystem(); };
-            menuRebootGsm.Click += (s, e) => { if (MessageBoxHelper.ConfirmWarning("Restart the device's GSM module?")) _controller.RebootGsm(); };
+            menuRebootSystem.Click += (s, e) => { if (MessageBoxHelper.ConfirmWarning(Properties.Resources.RebootSystemQuestion)) _controller.RebootSystem(); };
+            menuRebootGsm.Click += (s, e) => { if (MessageBoxHelper.ConfirmWarning(Properties.Resources.RebootGsmQuestion)) _controller.RebootGsm(); };
             menuReadDeviceInfo.Click += (s, e) => _controller.ReadDeviceInfo(true);
             menuServerSettings.Click += (s, e) => { using (var window = new ServerSettingsWindow(this)) window.ShowDialog(this); };
             menuCheckUpdates.Click += (s, e) => CheckForUpdates();
 
             var top = new Panel { Dock = DockStyle.Top, Height = 120 };
-            top.Controls.Add(new Label { Text = "&Port:", Location = new Point(10, 12), Size = new Size(40, 21) });
+            top.Controls.Add(new Label { Text = Properties.Resources.PortLabel, Location = new Point(10, 12), Size = new Size(40, 21) });
             comboBoxPorts.SetBounds(54, 8, 160, 23);
             comboBoxPorts.DropDownStyle = ComboBoxStyle.DropDownList;
             comboBoxPorts.SelectedIndexChanged += (s, e) => UpdateControls();
-            buttonConnect.Text = "Co&nnect";
+            buttonConnect.Text = Properties.Resources.ConnectButton;
             buttonConnect.SetBounds(222, 7, 100, 25);
             buttonConnect.Click += (s, e) => Connect();
-            buttonDisconnect.Text = "D&isconnect";
+            buttonDisconnect.Text = Properties.Resources.DisconnectButton;
             buttonDisconnect.SetBounds(328, 7, 100, 25);
             buttonDisconnect.Click += (s, e) => _controller.Disconnect();
             labelName.Font = new Font(Font.FontFamily, 12, FontStyle.Bold);

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using Obmelor.Properties;
 using Obmelor.SOLO;
 using Obmelor.SYLATO;
 
@@ -34,7 +35,7 @@ namespace Obmelor.GBox
 
         public string TabName
         {
-            get { return "Misc"; }
+            get { return Resources.Misc; }
         }
 
         public IList<BindingSource> Bindings
@@ -70,7 +71,7 @@ namespace Obmelor.GBox
                 AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill
             };
             grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Description", HeaderText = "#", ReadOnly = true, FillWeight = 25 });
-            grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Value", HeaderText = "PIN", MaxInputLength = 8 });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Value", HeaderText = Resources.Pin, MaxInputLength = 8 });
             grid.DataSource = source;
             group.Controls.Add(grid);
             return group;
@@ -78,26 +79,26 @@ namespace Obmelor.GBox
 
         private void InitializeComponent()
         {
-            Controls.Add(PinGrid("PIN codes for output 1", output1PinsBindingSource, 8));
-            Controls.Add(PinGrid("PIN codes for output 2", output2PinsBindingSource, 266));
+            Controls.Add(PinGrid(string.Format(Resources.PinCodesForOutput, 1), output1PinsBindingSource, 8));
+            Controls.Add(PinGrid(string.Format(Resources.PinCodesForOutput, 2), output2PinsBindingSource, 266));
 
-            Controls.Add(new Label { Text = "Trade button input:", Location = new Point(10, 312), Size = new Size(160, 21) });
+            Controls.Add(new Label { Text = Resources.TradeButtonInput, Location = new Point(10, 312), Size = new Size(160, 21) });
             comboBoxTradeButtonInput.SetBounds(176, 308, 200, 23);
             comboBoxTradeButtonInput.DropDownStyle = ComboBoxStyle.DropDownList;
             comboBoxTradeButtonInput.DisplayMember = "Description";
             comboBoxTradeButtonInput.DataBindings.Add("SelectedItem", pinAccessModelViewBindingSource, "TradeButtonInput", true);
             Controls.Add(comboBoxTradeButtonInput);
 
-            Controls.Add(new Label { Text = "Self-updating clock number:", Location = new Point(10, 344), Size = new Size(160, 21) });
+            Controls.Add(new Label { Text = Resources.SelfUpdatingClockNumber, Location = new Point(10, 344), Size = new Size(160, 21) });
             textBoxClockNumber.SetBounds(176, 340, 200, 23);
             textBoxClockNumber.MaxLength = 17;
             textBoxClockNumber.DataBindings.Add("Text", pinAccessModelViewBindingSource, "SelfUpdatingClockNumber", true);
             Controls.Add(textBoxClockNumber);
 
-            groupBoxTimeWindow.Text = "Trade button time window (hours)";
+            groupBoxTimeWindow.Text = Resources.TradeButtonTimeWindow;
             groupBoxTimeWindow.SetBounds(8, 374, 368, 60);
-            groupBoxTimeWindow.Controls.Add(new Label { Text = "From:", Location = new Point(10, 27), Size = new Size(50, 21) });
-            groupBoxTimeWindow.Controls.Add(new Label { Text = "To:", Location = new Point(160, 27), Size = new Size(40, 21) });
+            groupBoxTimeWindow.Controls.Add(new Label { Text = Resources.From, Location = new Point(10, 27), Size = new Size(50, 21) });
+            groupBoxTimeWindow.Controls.Add(new Label { Text = Resources.To, Location = new Point(160, 27), Size = new Size(40, 21) });
             numericUpDownStart.SetBounds(64, 24, 70, 23);
             numericUpDownEnd.SetBounds(204, 24, 70, 23);
             foreach (var numeric in new[] { numericUpDownStart, numericUpDownEnd })

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using Obmelor.Properties;
 using Obmelor.SYLATO;
 
 namespace Obmelor.SOLO
@@ -36,7 +37,7 @@ namespace Obmelor.SOLO
 
         public string TabName
         {
-            get { return "Administration"; }
+            get { return Resources.Administration; }
         }
 
         public IList<BindingSource> Bindings
@@ -67,18 +68,18 @@ namespace Obmelor.SOLO
             dataGridViewAdministrators.RowHeadersVisible = false;
             dataGridViewAdministrators.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             dataGridViewAdministrators.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Number", HeaderText = "#", ReadOnly = true, FillWeight = 15 });
-            dataGridViewAdministrators.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "AdministratorNumber", HeaderText = "Phone number", MaxInputLength = 17, FillWeight = 80 });
-            var flags = new[,] { { "ActivityInput1", "Input 1" }, { "ActivityInput2", "Input 2" }, { "ActivityInput3", "Input 3" }, { "ActivityInput4", "Input 4" },
-                                 { "PeriodicTest", "Periodic test" }, { "LowCreditAlert", "Low credit" }, { "NotAuthorisedCall", "Unauthorised call" }, { "FullLog", "Full log" } };
+            dataGridViewAdministrators.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "AdministratorNumber", HeaderText = Resources.PhoneNumber, MaxInputLength = 17, FillWeight = 80 });
+            var flags = new[,] { { "ActivityInput1", Resources.Input1 }, { "ActivityInput2", Resources.Input2 }, { "ActivityInput3", Resources.Input3 }, { "ActivityInput4", Resources.Input4 },
+                                 { "PeriodicTest", Resources.PeriodicTest }, { "LowCreditAlert", Resources.LowCredit }, { "NotAuthorisedCall", Resources.UnauthorisedCall }, { "FullLog", Resources.FullLog } };
             for (int i = 0; i < flags.GetLength(0); i++)
                 dataGridViewAdministrators.Columns.Add(new DataGridViewCheckBoxColumn { DataPropertyName = flags[i, 0], HeaderText = flags[i, 1], FillWeight = 30 });
             dataGridViewAdministrators.DataSource = administratorsBindingSource;
 
             var bottom = new Panel { Dock = DockStyle.Bottom, Height = 130 };
-            groupBoxAutoCallTest.Text = "Automatic call and test";
+            groupBoxAutoCallTest.Text = Resources.AutomaticCallAndTest;
             groupBoxAutoCallTest.SetBounds(8, 6, 300, 116);
-            groupBoxAutoCallTest.Controls.Add(new Label { Text = "Auto call period:", Location = new Point(10, 28), Size = new Size(130, 21) });
-            groupBoxAutoCallTest.Controls.Add(new Label { Text = "Auto test period:", Location = new Point(10, 62), Size = new Size(130, 21) });
+            groupBoxAutoCallTest.Controls.Add(new Label { Text = Resources.AutoCallPeriod, Location = new Point(10, 28), Size = new Size(130, 21) });
+            groupBoxAutoCallTest.Controls.Add(new Label { Text = Resources.AutoTestPeriod, Location = new Point(10, 62), Size = new Size(130, 21) });
             numericUpDownAutoCall.SetBounds(146, 24, 90, 23);
             numericUpDownAutoTest.SetBounds(146, 58, 90, 23);
             foreach (var numeric in new[] { numericUpDownAutoCall, numericUpDownAutoTest })
@@ -89,7 +90,7 @@ namespace Obmelor.SOLO
             numericUpDownAutoCall.DataBindings.Add("Value", administrationModelViewBindingSource, "AutoCall", true);
             numericUpDownAutoTest.DataBindings.Add("Value", administrationModelViewBindingSource, "AutoTest", true);
 
-            groupBoxRemoteProgramming.Text = "Remote programming allowed for";
+            groupBoxRemoteProgramming.Text = Resources.RemoteProgrammingAllowedFor;
             groupBoxRemoteProgramming.SetBounds(316, 6, 300, 116);
             comboBoxRemoteProgramming.SetBounds(10, 28, 270, 23);
             comboBoxRemoteProgramming.DropDownStyle = ComboBoxStyle.DropDownList;

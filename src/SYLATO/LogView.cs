@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using Obmelor.Properties;
 
 namespace Obmelor.SYLATO
 {
@@ -36,7 +37,7 @@ namespace Obmelor.SYLATO
 
         public string TabName
         {
-            get { return "Log"; }
+            get { return Resources.Log; }
         }
 
         public IList<BindingSource> Bindings
@@ -75,7 +76,7 @@ namespace Obmelor.SYLATO
 
         private void buttonSave_Click(object sender, EventArgs e)
         {
-            using (var dialog = new SaveFileDialog { Filter = "Text files (*.txt)|*.txt|All files (*.*)|*.*" })
+            using (var dialog = new SaveFileDialog { Filter = Resources.TextFileFilter })
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                     _presenter.SaveToFile(dialog.FileName, textBoxLog.Text);
@@ -85,38 +86,38 @@ namespace Obmelor.SYLATO
         private void InitializeComponent()
         {
             var top = new Panel { Dock = DockStyle.Top, Height = 140 };
-            top.Controls.Add(new Label { Text = "Event log:", Location = new Point(10, 12), Size = new Size(110, 21) });
+            top.Controls.Add(new Label { Text = Resources.EventLog, Location = new Point(10, 12), Size = new Size(110, 21) });
             comboBoxLogMode.SetBounds(126, 8, 200, 23);
             comboBoxLogMode.DropDownStyle = ComboBoxStyle.DropDownList;
             comboBoxLogMode.DisplayMember = "Description";
             comboBoxLogMode.DataBindings.Add("SelectedItem", logModelViewBindingSource, "LogMode", true);
-            checkBoxAutoLogClear.Text = "Clear the log automatically";
+            checkBoxAutoLogClear.Text = Resources.ClearLogAutomatically;
             checkBoxAutoLogClear.SetBounds(340, 8, 220, 23);
             checkBoxAutoLogClear.DataBindings.Add("Checked", logModelViewBindingSource, "AutoLogClear", true);
 
-            top.Controls.Add(new Label { Text = "Last events:", Location = new Point(10, 48), Size = new Size(110, 21) });
+            top.Controls.Add(new Label { Text = Resources.LastEvents, Location = new Point(10, 48), Size = new Size(110, 21) });
             numericUpDownLastEvents.SetBounds(126, 44, 80, 23);
             numericUpDownLastEvents.Minimum = 1;
             numericUpDownLastEvents.Maximum = 10000;
             numericUpDownLastEvents.DataBindings.Add("Value", logModelViewBindingSource, "LastEvents", true);
-            buttonReadLast.Text = "Read &last events";
+            buttonReadLast.Text = Resources.ReadLastEvents;
             buttonReadLast.SetBounds(220, 43, 150, 25);
             buttonReadLast.Click += (s, e) => _presenter.ReadLogEntries();
 
-            top.Controls.Add(new Label { Text = "Events from:", Location = new Point(10, 82), Size = new Size(110, 21) });
-            top.Controls.Add(new Label { Text = "to:", Location = new Point(210, 82), Size = new Size(30, 21) });
+            top.Controls.Add(new Label { Text = Resources.EventsFrom, Location = new Point(10, 82), Size = new Size(110, 21) });
+            top.Controls.Add(new Label { Text = Resources.EventsTo, Location = new Point(210, 82), Size = new Size(30, 21) });
             numericUpDownFrom.SetBounds(126, 78, 80, 23);
             numericUpDownTo.SetBounds(244, 78, 80, 23);
             numericUpDownFrom.Minimum = numericUpDownTo.Minimum = 1;
             numericUpDownFrom.Maximum = numericUpDownTo.Maximum = 10000;
-            buttonReadRange.Text = "Read &range";
+            buttonReadRange.Text = Resources.ReadRange;
             buttonReadRange.SetBounds(340, 77, 110, 25);
             buttonReadRange.Click += (s, e) => _presenter.ReadLogEntries((int)numericUpDownFrom.Value, (int)numericUpDownTo.Value);
 
-            buttonCancel.Text = "&Cancel";
+            buttonCancel.Text = Resources.Cancel;
             buttonCancel.SetBounds(10, 110, 110, 25);
             buttonCancel.Click += (s, e) => _presenter.CancelLogRead();
-            buttonSave.Text = "&Save log...";
+            buttonSave.Text = Resources.SaveLog;
             buttonSave.SetBounds(126, 110, 110, 25);
             buttonSave.Click += buttonSave_Click;
 

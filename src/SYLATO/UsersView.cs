@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using Obmelor.Properties;
 
 namespace Obmelor.SYLATO
 {
@@ -29,7 +30,7 @@ namespace Obmelor.SYLATO
 
         public string TabName
         {
-            get { return "Users"; }
+            get { return Resources.Users; }
         }
 
         public IList<BindingSource> Bindings
@@ -55,8 +56,8 @@ namespace Obmelor.SYLATO
         private void InitializeComponent()
         {
             var top = new Panel { Dock = DockStyle.Top, Height = 70 };
-            top.Controls.Add(new Label { Text = "Caller ID security:", Location = new Point(10, 12), Size = new Size(150, 21) });
-            top.Controls.Add(new Label { Text = "Caller ID drives:", Location = new Point(10, 42), Size = new Size(150, 21) });
+            top.Controls.Add(new Label { Text = Resources.CallerIDSecurity, Location = new Point(10, 12), Size = new Size(150, 21) });
+            top.Controls.Add(new Label { Text = Resources.CallerIDDrives, Location = new Point(10, 42), Size = new Size(150, 21) });
             comboBoxSecurityMode.SetBounds(166, 8, 250, 23);
             comboBoxOutput.SetBounds(166, 38, 250, 23);
             foreach (var combo in new[] { comboBoxSecurityMode, comboBoxOutput })
@@ -74,8 +75,8 @@ namespace Obmelor.SYLATO
             dataGridViewUsers.AllowUserToDeleteRows = false;
             dataGridViewUsers.RowHeadersVisible = false;
             dataGridViewUsers.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            dataGridViewUsers.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Name", HeaderText = "User", ReadOnly = true, FillWeight = 20 });
-            dataGridViewUsers.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Value", HeaderText = "Caller ID", MaxInputLength = 17 });
+            dataGridViewUsers.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Name", HeaderText = Resources.User, ReadOnly = true, FillWeight = 20 });
+            dataGridViewUsers.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Value", HeaderText = Resources.CallerID, MaxInputLength = 17 });
             dataGridViewUsers.DataSource = clipListBindingSource;
 
             Controls.Add(dataGridViewUsers);
