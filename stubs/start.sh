@@ -4,6 +4,11 @@
 # update-server stand-in (UPDATE_VERSION), the preload library for the serial modem lines, and a
 # display (Xvfb on :99 when DISPLAY is not set).
 set -e
+# A language change restarts the program, and the copy that restarts ends at once. Once its parent
+# is gone a copy is adopted by init, which collects it late, so the next copy's one-copy check
+# counts it; as a child subreaper (kept across exec) this script adopts and collects them at once.
+[ -n "$OBMELOR_SUBREAPER" ] || exec env OBMELOR_SUBREAPER=1 python3 -c \
+  'import ctypes, os, sys; ctypes.CDLL(None).prctl(36, 1, 0, 0, 0); os.execv("/bin/bash", ["bash"] + sys.argv[1:])' "$0" "$@"
 here=$(cd "$(dirname "$0")" && pwd)
 root=$(dirname "$here")
 work=${OBMELOR_WORK:-/tmp/obmelor-run}
