@@ -340,17 +340,18 @@ namespace Obmelor
         public void ExecuteOperation(IOperationRequester requester, IEnumerable<ConfigurationCommand> commands)
         {
             SendOperation operation = new SendOperation();
-            // Only the most recent requester is kept. The OperationController response always goes
-            // to whoever called ExecuteOperation last, even if that request was dropped because
-            // the device was busy.
-            _operationRequester = requester;
+            // Only the requester of the operation that is sent is kept, so the OperationController
+            // response goes to it; a request dropped because the device was busy is not answered.
             operation.Commands = commands;
             operation.Type = DeviceOperation.OperationController;
             _mainView.DisableDeviceOperations();
             OperationsEnabled = false;
 
             if (!_modelDevice.OperationInProgress)
+            {
+                _operationRequester = requester;
                 _modelDevice.SendOperation(operation);
+            }
         }
 
         public event PropertyChangedEventHandler PropertyChanged;

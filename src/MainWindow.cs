@@ -191,7 +191,7 @@ namespace Obmelor
         /// </summary>
         public void CloseAndRestart()
         {
-            Process.Start(Assembly.GetExecutingAssembly().Location);
+            Process.Start(Assembly.GetExecutingAssembly().Location, Process.GetCurrentProcess().Id.ToString());
             Close();
         }
 

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -252,6 +253,8 @@ namespace Obmelor
                     _manualUpdate = manualUpdate;
                     if (_manualUpdate == true)
                     {
+                        if (_updater != null)
+                            ((IDisposable)_updater).Dispose();
                         _updater = CreateUpdater();
                         _updater.UpdateOperationFinished += updater_UpdateOperationFinished;
                         // A manual check is asynchronous, and every outcome arrives through
@@ -324,9 +327,15 @@ namespace Obmelor
         {
             bool result = false;
 
+            // A copy started by a restart gets the restarting copy's process id; that copy is
+            // ending, so it is not counted.
+            string[] args = Environment.GetCommandLineArgs();
+            int restartingCopy;
+            int.TryParse(args.Length > 1 ? args[1] : "", out restartingCopy);
+
             // The count includes this process and matches only by executable name, so any value
             // above one means another copy is running.
-            int count = Process.GetProcessesByName(Path.GetFileNameWithoutExtension(Process.GetCurrentProcess().MainModule.ModuleName)).Length;
+            int count = Process.GetProcessesByName(Path.GetFileNameWithoutExtension(Process.GetCurrentProcess().MainModule.ModuleName)).Count(p => p.Id != restartingCopy);
             if (count > 1)
             {
                 MessageBox.Show(Obmelor.Properties.Resources.ApplicationAnotherInstance, Obmelor.Properties.Resources.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -357,7 +366,7 @@ namespace Obmelor
             mainWindow.Dispose();
 
             Obmelor.Properties.Settings.Default.Reload();
-            Process.Start(Assembly.GetExecutingAssembly().Location);
+            Process.Start(Assembly.GetExecutingAssembly().Location, Process.GetCurrentProcess().Id.ToString());
 
             ExitThread();
         }

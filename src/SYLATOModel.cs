@@ -1076,8 +1076,6 @@ namespace Obmelor
 
             try
             {
-                ConfigurationSource = fileName;
-
                 _configuration.SetDeviceData(true);     //save current configuration and preserve internal base
 
                 var config = DeviceConfiguration.LoadDeviceConfiguration(fileName);
@@ -1090,11 +1088,13 @@ namespace Obmelor
                     if (String.Equals(config.TypeName, DeviceType))
                     {
                         Configuration = config;
+                        ConfigurationSource = fileName;
                     }else{
                         MessageBox.Show(String.Format(Properties.Resources.CantLoadConfigurationForWrongDeviceType, config.TypeName, DeviceType), Properties.Resources.WrongConfigurationFileForDevice, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }else{
                     Configuration = config;
+                    ConfigurationSource = fileName;
                 }
 
             }catch (Exception) { 

@@ -16,7 +16,7 @@ namespace Obmelor.SOLO
         
         // Lists
         private static List<SimpleConfigurationData> _callerIDByInputModes = new List<SimpleConfigurationData>();
-        private static IEnumerable<SimpleConfigurationData> _callerIDByInputModesCurrent;
+        private IEnumerable<SimpleConfigurationData> _callerIDByInputModesCurrent;
         private static List<SimpleConfigurationData> _inputModes = new List<SimpleConfigurationData>();
 
         /// <summary>

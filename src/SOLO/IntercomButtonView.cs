@@ -12,7 +12,7 @@ namespace Obmelor.SOLO
     {
         private IntercomButtonPresenter _presenter;
         private string _appendixMV;
-        private bool _timeZoneEnabled;
+        private bool? _timeZoneEnabled;
 
         // Propeties
         #region Properties
@@ -42,9 +42,8 @@ namespace Obmelor.SOLO
         {
             this.InitializeComponent();
 
-            // This records the designer's initial enabled state. SelfClockChanged compares against
-            // it, so the first call only restyles if the state actually differs.
-            _timeZoneEnabled = panelTimeZone.Enabled;
+            // No state yet: the designer's red title and enabled panel match neither state, so the
+            // first SelfClockChanged call always restyles.
             _appendixMV = appendixMV;
             _bindings.Add(intercomButtonModelViewBindingSource);
             TabName = string.Format("Button {0}", buttonNumber);

@@ -120,11 +120,16 @@ namespace Obmelor.SOLO
             _outputsSelect.Add(new SimpleConfigurationData("KPO{0}", "2", "Output 2"));
         }
 
+        /// <summary>
+        /// The defaults CreateData gives: reserved groups keep delay 0 and their reserved numbers.
+        /// </summary>
         public override void ResetToDefaultData()
         {
-            _redirectDelay.Value = "15";
+            _redirectDelay.Value = _callNumber1.Reserved ? "0" : "15";
             _callNumber1.Value = "";
             _callNumber2.Value = "";
+            if (_callNumber3 != null)
+                _callNumber3.Value = "";
         }
 
         protected override void CreateData(params object[] args)

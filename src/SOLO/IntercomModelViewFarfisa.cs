@@ -97,7 +97,8 @@ namespace Obmelor.SOLO
       _lineOpenTime.Value = "60";
       _muteRinging.Value = "0";
       _muteBeepSound.Value = "0";
-
+      if (_buttonMode != null)
+          _buttonMode.Value = _buttonModes[0].Value;
 
       // Keypad groups
       foreach (var group in _groups)

@@ -100,9 +100,6 @@ namespace Obmelor.SOLO
         /// </summary>
         public override void ResetToDefaultData()
         {
-            // The field is assigned before the property, so the setter is handed the same object
-            // that it is updating.
-            _unauthorisedCall = _commonOutputModes[0];
             UnauthorisedCall = _commonOutputModes[0];
             Input1Activate = _commonOutputModes[0];
             Input2Activate = _commonOutputModes[0];

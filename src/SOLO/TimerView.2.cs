@@ -69,8 +69,8 @@ namespace Obmelor.SOLO
         private SingleTimerPresenter FindOppositePresenter(int index)
         {
             // Any index other than 0 maps to the first presenter, so the pairing is only two-way
-            // for panels 0 and 1; with a single tab page, index 0 reads past the end of the list.
-            if (index == 0) return _timerPresenters[1];
+            // for panels 0 and 1; with a single tab page there is no opposite presenter.
+            if (index == 0) return _timerPresenters.Count > 1 ? _timerPresenters[1] : null;
 
             return _timerPresenters[0];
         }

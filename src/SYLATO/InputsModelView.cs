@@ -98,8 +98,8 @@ namespace Obmelor.SYLATO
             {
                 // The mode is disabled when its value equals that of the first list entry, "0",
                 // which is the "feature not used" option. _closePulseToGateMode is created only
-                // when showInput2 is true.
-                return string.Equals(_closePulseToGateMode.Value, _closePulseToGateModes[0].Value);
+                // when showInput2 is true; without it the mode reads as that first entry.
+                return string.Equals(ClosePulseToGateMode.Value, _closePulseToGateModes[0].Value);
             }
         }
 
@@ -125,7 +125,7 @@ namespace Obmelor.SYLATO
         {
             // The setter limits the value to 0 to 10000.
             get { return GetIntProperty(_closePulseDelay, 0, 10000, 60); }
-            set { SetIntProperty("DelayClosePulse", _closePulseDelay, value, 0, 10000); }
+            set { SetIntProperty("ClosePulseDelay", _closePulseDelay, value, 0, 10000); }
         }
 
         public int Input1Delay

@@ -17,7 +17,7 @@ namespace Obmelor.SYLATO
 
         private string _appendixMV;
 
-        private bool _timeZoneEnabled;
+        private bool? _timeZoneEnabled;
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
@@ -74,9 +74,8 @@ namespace Obmelor.SYLATO
         {
             InitializeComponent();
 
-            // Start from the panel's designer state, so the first SelfClockChanged call only
-            // restyles if the state really changes.
-            _timeZoneEnabled = panelTimeZone.Enabled;
+            // No state yet: the designer's red title and enabled panel match neither state, so the
+            // first SelfClockChanged call always restyles.
             _appendixMV = appendixMV;
 
             _bindings.Add(intercomButtonModelViewBindingSource);

@@ -85,6 +85,13 @@ namespace Obmelor.SYLATO
             }
         }
 
+        private SimpleConfigurationData _callerIDActivates;
+        public ConfigurationData CallerIDActivates
+        {
+            get { return GetConfigurationDataPropertyFromList<SimpleConfigurationData>(_callerIDActivates, _commonOutputModes, 0); }
+            set { SetConfigurationDataProperty("CallerIDActivates", _callerIDActivates, value); }
+        }
+
         private SimpleConfigurationData _wiegandAccessControl;
 
         public Boolean WiegandAccessControl

@@ -31,7 +31,7 @@ namespace Obmelor.SYLATO
         public SingleOutputView(DeviceConfiguration model, int outputNumber,String outputModeSpecific)
         {
             InitializeComponent();
-            labelOutputSpecific.Text = String.Format(Resources.OutputMode, Resources.Relay);
+            labelOutputSpecific.Text = String.Format(Resources.OutputMode, outputModeSpecific);
             groupBox1.Text = String.Format(Resources.OutputNumber, outputNumber);
 
             _outputNumber = outputNumber;

@@ -65,6 +65,38 @@ namespace Obmelor.Tests
         }
 
         [Fact]
+        public void EachInputsModelViewOffersTheCallerIDChoicesOfItsOwnInputs()
+        {
+            var oneInput = new SOLO.InputsModelView(_data, 1);
+            new SOLO.InputsModelView(new List<ConfigurationData>(), 4);
+            Assert.Equal(3, oneInput.CallerIDByInputModes.Count());
+
+            // Without input 2 the close-pulse mode has no entry and reads as not used.
+            Assert.True(new SYLATO.InputsModelView(_data, false).ClosePulseToGateModeDisabled);
+        }
+
+        [Fact]
+        public void ResettingGivesTheValuesOfAFreshModelView()
+        {
+            var intercom = new IntercomModelViewFarfisa(_data, true, false);
+            var groups = intercom.Groups.Cast<IntercomKeypadGroupFarfisa>().ToList();
+            groups[0].RedirectDelay = "30";
+            groups[3].RedirectDelay = "30";
+            groups[3].CallNumber3 = "+333";
+            var outputs = new SOLO.OutputsModelView(_data, false);
+            outputs.UnauthorisedCall = outputs.CommonOutputModes.Last();
+
+            intercom.ResetToDefaultData();
+            outputs.ResetToDefaultData();
+
+            Assert.Equal(new[] { "0", Obmelor.Properties.Resources.Reserved, "15", "" },
+                         new[] { "KPT1", "KPC1", "KPT4", "KPC4" }.Select(n => Entry(n).Value));
+            Assert.Equal("0", Entry("OD3").Value);
+            outputs.UnauthorisedCall = outputs.CommonOutputModes.Last();
+            Assert.Equal(new[] { "0", "1", "2" }, outputs.CommonOutputModes.Select(m => m.Value));
+        }
+
+        [Fact]
         public void PhoneNumbersTakeDigitsWithALeadingPlusAndKeepTheOldValueOtherwise()
         {
             var administrator = new AdministrationModelView(_data).Administrators[0];
@@ -103,6 +135,8 @@ namespace Obmelor.Tests
                 output1.PulseDuration = 500;
                 output1.DisableOutputByCall = true;
                 Assert.Equal(new[] { "OS1R=500;" }, h.Configuration.GetConfigurationCommands().Select(c => c.Command));
+                Assert.Equal(new[] { Obmelor.Properties.Resources.Relay, Obmelor.Properties.Resources.SwitchedVolts }.Select(m => string.Format(Obmelor.Properties.Resources.OutputMode, m)),
+                             outputs.Controls.Find("tableLayoutPanel1", false)[0].Controls.OfType<SingleOutputView>().Select(v => v.Controls.Find("labelOutputSpecific", true)[0].Text));
 
                 h.Configuration.ParseConfiguration("OS1=1;OS2R=300");
                 Assert.False(output1.DisableOutputByCall);
