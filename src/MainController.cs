@@ -169,7 +169,7 @@ namespace Obmelor
             _modelDevice.SaveConfiguration(fileName);
         }
 
-        #region IMainState methods
+        #region IMainController methods
 
         /// <summary>
         /// Flags the device to cancel current operation.
@@ -234,7 +234,7 @@ namespace Obmelor
                 _mainView.SaveConfigurationPrompt();
         }
 
-        #region IController event handlers
+        #region IMainController event handlers
 
         /// <summary>
         /// Called when Synchronization has a COM port changes.

@@ -27,7 +27,7 @@ namespace Obmelor
         private IAutoUpdater _updater;
         private bool _manualUpdate;
 
-        private readonly string _urlAdressPrimary = Obmelor.Properties.Settings.Default.UrlAddressPrimaryDefault;
+        private readonly string _urlAddressPrimary = Obmelor.Properties.Settings.Default.UrlAddressPrimaryDefault;
         private readonly string _urlAddressSecondary = Obmelor.Properties.Settings.Default.UrlAddressSecondaryDefault;
         private readonly string _urlPort = Obmelor.Properties.Settings.Default.UrlPort;
         private readonly string _urlSecondaryFolderPath = Obmelor.Properties.Settings.Default.UrlSecondaryFolderPath;
@@ -100,7 +100,7 @@ namespace Obmelor
 
         private Updater CreateUpdater()
         {
-            return new Updater(APP_NAME, _urlAdressPrimary, _urlAddressSecondary + ":" + _urlPort + _urlSecondaryFolderPath, _versionFile, LocalVersion);
+            return new Updater(APP_NAME, _urlAddressPrimary, _urlAddressSecondary + ":" + _urlPort + _urlSecondaryFolderPath, _versionFile, LocalVersion);
         }
 
         private bool UpdatesExist()

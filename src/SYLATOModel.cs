@@ -77,7 +77,7 @@ namespace Obmelor
         /// <summary>
         /// First run of eight digits, later read as yyyyMMdd.
         /// </summary>
-        private Regex _fwRealeaseDateParse = new Regex(@"\d{8}");
+        private Regex _fwReleaseDateParse = new Regex(@"\d{8}");
         /// <summary>
         /// Text up to trailing whitespace or a part in parentheses. For example, "RUNNING (NORMAL)"
         /// gives "RUNNING".
@@ -89,7 +89,7 @@ namespace Obmelor
         private string _firmware;
         private const string DEVICE_TIME = @"{0} / {1}";
         private string _deviceTime;
-        private string _fwRealeaseDate;
+        private string _fwReleaseDate;
         private string _status;
         private int _signalStrength;
         private string _signalStrengthExtended;
@@ -264,18 +264,18 @@ namespace Obmelor
         /// </summary>
         public string FWReleaseDate
         {
-            get { return  _fwRealeaseDate; }
+            get { return  _fwReleaseDate; }
             private set
             {
                 DateTime result;
 
                 // If there is no eight-digit run, or the date is impossible, the date stays empty.
                 // It is shown in the current culture's short format.
-                if (DateTime.TryParseExact(_fwRealeaseDateParse.Match(value).Value, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal, out result))
+                if (DateTime.TryParseExact(_fwReleaseDateParse.Match(value).Value, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal, out result))
                 {
-                    _fwRealeaseDate = result.ToShortDateString();
+                    _fwReleaseDate = result.ToShortDateString();
                 }else{
-                    _fwRealeaseDate = "";
+                    _fwReleaseDate = "";
                 }
                 
                 OnPropertyChanged("FWReleaseDate");
@@ -372,11 +372,11 @@ namespace Obmelor
         /// the constants. obdeLor wins over ALBA. An empty string means neither was found.
         /// </summary>
         private string FindDeviceType(string name, string firmware){
-            Match swf = Regex.Match(name, "obdeLor(?=.*)", RegexOptions.IgnoreCase);
+            Match obdeLor = Regex.Match(name, "obdeLor(?=.*)", RegexOptions.IgnoreCase);
             Match alba = Regex.Match(name, "ALBA(?=.*)", RegexOptions.IgnoreCase);
 
-            if (swf.Success)
-                return swf.Value;
+            if (obdeLor.Success)
+                return obdeLor.Value;
 
             if (alba.Success)
                 return alba.Value;
@@ -407,9 +407,9 @@ namespace Obmelor
         private void SetSignalStrength(string val)
         {
             // Get corect regex for signal strength and extended signal strength
-            Tuple<Regex, Regex> SignalStrengths = SignalStrengthRegEx(val);
-            Regex signalStrengthRegEx = SignalStrengths.Item1;
-            Regex signalStrengthRegExExtended = SignalStrengths.Item2;
+            Tuple<Regex, Regex> signalStrengths = SignalStrengthRegEx(val);
+            Regex signalStrengthRegEx = signalStrengths.Item1;
+            Regex signalStrengthRegExExtended = signalStrengths.Item2;
 
             int tempStrength;
             String tempStrengthExtended = signalStrengthRegExExtended.Match(val).Value;
@@ -549,7 +549,7 @@ namespace Obmelor
             Thread.Sleep(1000); //wait a little for device to catch up
 
             // Waits up to 15 s for the prompt. A timeout ends the whole operation as cancelled.
-            operation.Reponse += _deviceConnection.ReadTo(COMMAND_FINISHED, 15000);
+            operation.Response += _deviceConnection.ReadTo(COMMAND_FINISHED, 15000);
 
             // Clear buffer to ready it for next commands
             commandGroup.Clear();
@@ -610,7 +610,7 @@ namespace Obmelor
                             _deviceConnection.Write(GET_NEW_LINE);
                             Thread.Sleep(550);                    //wait for return to normal mode
 
-                            operation.Reponse += _deviceConnection.ReadTo(COMMAND_FINISHED, 5000);
+                            operation.Response += _deviceConnection.ReadTo(COMMAND_FINISHED, 5000);
                         }
                     }
 
@@ -638,7 +638,7 @@ namespace Obmelor
                         _bgWorker.ReportProgress(100);
 
                         // Wait for CLI finish command
-                        operation.Reponse += _deviceConnection.ReadTo(COMMAND_FINISHED, 5000);
+                        operation.Response += _deviceConnection.ReadTo(COMMAND_FINISHED, 5000);
                     }
                 }
                 catch (TimeoutException)
@@ -675,7 +675,7 @@ namespace Obmelor
                 _configuration.SetDeviceData(false);
             
             // Listeners receive the collected replies of all groups as Data.
-            OnDeviceOperationFinished(op.Type, op.Reponse);
+            OnDeviceOperationFinished(op.Type, op.Response);
 
             MessageBox.Show(Properties.Resources.SendingOfCommandsToDeviceCompleted, Properties.Resources.Success, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }

@@ -60,7 +60,7 @@ namespace Obmelor
     {
       bool urlPort = false;   // Check for port address
       bool urlAddressIP = false;
-      string ErrorMessage = "";
+      string errorMessage = "";
       urlAddressIP = IsIpValid(this.textBoxAddressSecondary.Text);
       // The port must be exactly four characters: "8080" passes, "80" fails.
       urlPort = (this.textBoxPort.TextLength == 4);
@@ -76,7 +76,7 @@ namespace Obmelor
         {
           this.textBoxAddressSecondary.Focus();
           this.textBoxAddressSecondary.SelectAll();
-          ErrorMessage = Properties.Resources.UrlAdress;
+          errorMessage = Properties.Resources.UrlAdress;
         }
         else
         {
@@ -84,12 +84,12 @@ namespace Obmelor
           {
             this.textBoxPort.Focus();
             this.textBoxPort.SelectAll();
-            ErrorMessage = Properties.Resources.UrlPortNumber;
+            errorMessage = Properties.Resources.UrlPortNumber;
           }
           else
-            ErrorMessage = Properties.Resources.UrlAddressAndPortNumber;
+            errorMessage = Properties.Resources.UrlAddressAndPortNumber;
         }
-        MessageBox.Show(string.Format(Properties.Resources.PleaseEnterValid, ErrorMessage), Properties.Resources.Warning, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        MessageBox.Show(string.Format(Properties.Resources.PleaseEnterValid, errorMessage), Properties.Resources.Warning, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
       }
       return (urlPort && urlAddressIP);
@@ -239,9 +239,9 @@ namespace Obmelor
 
     private void checkBoxEnableUpdates_CheckedChanged_1(object sender, EventArgs e)
     {
-      bool b = (sender as CheckBox).Checked;
-      this.groupBox1.Enabled = b;
-      Properties.Settings.Default.SoftwareUpdateEnabled = b;
+      bool isChecked = (sender as CheckBox).Checked;
+      this.groupBox1.Enabled = isChecked;
+      Properties.Settings.Default.SoftwareUpdateEnabled = isChecked;
       // Saves at once, apart from Apply. Save also persists any setting already written by an
       // earlier validation.
       Properties.Settings.Default.Save();
@@ -271,18 +271,18 @@ namespace Obmelor
 
     private void checkBoxSecondaryAddress_CheckedChanged_1(object sender, EventArgs e)
     {
-      bool b = (sender as CheckBox).Checked;
+      bool isChecked = (sender as CheckBox).Checked;
 
       // Get change value and switch ui visibility between two stages
-      this.textBoxAddressSecondary.Enabled = b;
-      this.textBoxPort.Enabled = b;
-      this.labelPort.Enabled = b;
-      this.labelAddressSecondary.Enabled = b;
-      this.buttonResetSecondary.Enabled = b;
-      this.buttonTestSecondary.Enabled = b;
+      this.textBoxAddressSecondary.Enabled = isChecked;
+      this.textBoxPort.Enabled = isChecked;
+      this.labelPort.Enabled = isChecked;
+      this.labelAddressSecondary.Enabled = isChecked;
+      this.buttonResetSecondary.Enabled = isChecked;
+      this.buttonTestSecondary.Enabled = isChecked;
 
       // Stored inverted: checked means enabled, the flag means disabled.
-      Properties.Settings.Default.UrlSecondaryDisabled = !(sender as CheckBox).Checked;
+      Properties.Settings.Default.UrlSecondaryDisabled = !isChecked;
       Properties.Settings.Default.Save();
     }
 

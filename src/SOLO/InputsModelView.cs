@@ -57,7 +57,7 @@ namespace Obmelor.SOLO
         private List<SimpleConfigurationData> _inputsDelay = new List<SimpleConfigurationData>();
         private List<InputsConfigurationData> _inputsID = new List<InputsConfigurationData>();
 
-        // Propeties
+        // Properties
         #region Properties
 
         /// <summary>

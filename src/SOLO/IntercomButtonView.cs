@@ -12,9 +12,11 @@ namespace Obmelor.SOLO
     {
         private IntercomButtonPresenter _presenter;
         private string _appendixMV;
+        // No state yet: the designer's red title and enabled panel match neither state, so the
+        // first SelfClockChanged call always restyles.
         private bool? _timeZoneEnabled;
 
-        // Propeties
+        // Properties
         #region Properties
 
         /// <summary>
@@ -42,8 +44,6 @@ namespace Obmelor.SOLO
         {
             this.InitializeComponent();
 
-            // No state yet: the designer's red title and enabled panel match neither state, so the
-            // first SelfClockChanged call always restyles.
             _appendixMV = appendixMV;
             _bindings.Add(intercomButtonModelViewBindingSource);
             TabName = string.Format("Button {0}", buttonNumber);

@@ -116,13 +116,13 @@ public class AdministrationModelView : ConfigurationModelView
 
         protected override void CreateData(params object[] args)
         {
-		var LNNameFormat = "LN{0}";
+		var lnNameFormat = "LN{0}";
 		Administrators = new BindingList<AdministratorData>();
 		// Creates LN1..LN8, which must exist before any AdministratorData is built, because each
 		// administrator indexes this list from 0 to 7 and would fail on a shorter list.
 		for(var i=1; i<9; ++i)
 		{
-			var lnParameterName = string.Format(LNNameFormat, i);
+			var lnParameterName = string.Format(lnNameFormat, i);
 
 			SimpleConfigurationData lnParameter;
                  	CreateAndAddConfigurationEntry<SimpleConfigurationData>(out lnParameter, lnParameterName, "", "");

@@ -43,26 +43,26 @@ namespace Obmelor.SOLO
             {
                 // Timer numbers are one-based, so the first tab page hosts timer 1; the total
                 // count is passed so each view knows how many timers exist.
-                var Spv = new SingleTimerView(model, i + 1, args.Length, showHolidays);
+                var timerView = new SingleTimerView(model, i + 1, args.Length, showHolidays);
                 
-                Spv.Dock = DockStyle.Fill;
-                _timerPresenters.Add(Spv.Presenter);
+                timerView.Dock = DockStyle.Fill;
+                _timerPresenters.Add(timerView.Presenter);
                 // The handler is hooked for every property, so any change on any panel triggers a
                 // full resync of all panels.
                 _timerPresenters[i].PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(TimerPresenter_PropertyChanged);
-                args[i].Controls.Add(Spv);
+                args[i].Controls.Add(timerView);
             }
         }
 
         private void TimerPresenter_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            var Spv = sender as SingleTimerPresenter;
+            var senderPresenter = sender as SingleTimerPresenter;
 
             for (int i = 0; i < _timerPresenters.Count; i++)
             {
                 // Every panel gets the sender's merged state, not just the sender and its
                 // counterpart.
-                _timerPresenters[i].SetTimersMerged(Spv.TimerMerged, FindOppositePresenter(i));
+                _timerPresenters[i].SetTimersMerged(senderPresenter.TimerMerged, FindOppositePresenter(i));
             }
         }
 

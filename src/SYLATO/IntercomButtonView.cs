@@ -17,6 +17,8 @@ namespace Obmelor.SYLATO
 
         private string _appendixMV;
 
+        // No state yet: the designer's red title and enabled panel match neither state, so the
+        // first SelfClockChanged call always restyles.
         private bool? _timeZoneEnabled;
 
         private System.ComponentModel.IContainer components;
@@ -74,8 +76,6 @@ namespace Obmelor.SYLATO
         {
             InitializeComponent();
 
-            // No state yet: the designer's red title and enabled panel match neither state, so the
-            // first SelfClockChanged call always restyles.
             _appendixMV = appendixMV;
 
             _bindings.Add(intercomButtonModelViewBindingSource);

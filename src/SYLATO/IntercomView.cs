@@ -37,11 +37,11 @@ namespace Obmelor.SYLATO
         }
 
         public ConfigurationModelView CreateModelView(IList<ConfigurationData> model) {
-            IntercomModelView ret = new IntercomModelView(model);
+            IntercomModelView modelView = new IntercomModelView(model);
             // Swaps the design-time type for this instance, so every bound control now edits the
             // returned model view.
-            this.intercomModelViewBindingSource.DataSource = ret;
-            return ret;
+            this.intercomModelViewBindingSource.DataSource = modelView;
+            return modelView;
         }
 
     }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace Obmelor.Utilities
 {
     /// <summary>
-    /// Bundles the commands sent as one device operation; Reponse keeps the device's reply.
+    /// Bundles the commands sent as one device operation; Response keeps the device's reply.
     /// </summary>
     public class SendOperation
     {
@@ -11,6 +11,6 @@ namespace Obmelor.Utilities
 
         public DeviceOperation Type { get; set; }
 
-        public string Reponse { get; set; }
+        public string Response { get; set; }
     }
 }

@@ -5,17 +5,17 @@ namespace Obmelor.Utilities
 {
     public static class SplashScreen
     {
-        private static SplashScreenForm sf;
+        private static SplashScreenForm _splashForm;
 
         public static void ShowSplashScreen()
         {
             try
             {
                 // Only one splash form exists at a time; repeat calls do nothing.
-                if (sf == null)
+                if (_splashForm == null)
                 {
-                    sf = new SplashScreenForm();
-                    sf.ShowSplashScreen();
+                    _splashForm = new SplashScreenForm();
+                    _splashForm.ShowSplashScreen();
                 }
             }
             catch (Exception ex)
@@ -28,14 +28,14 @@ namespace Obmelor.Utilities
         {
             try
             {
-                // Invoke runs the close on the form's own thread; sf is cleared there, so a later
+                // Invoke runs the close on the form's own thread; _splashForm is cleared there, so a later
                 // ShowSplashScreen can create a new form.
-                if (sf != null)
+                if (_splashForm != null)
                 {
-                    sf.Invoke(new MethodInvoker(() =>
+                    _splashForm.Invoke(new MethodInvoker(() =>
                     {
-                        sf.CloseSplashScreen();
-                        sf = null;
+                        _splashForm.CloseSplashScreen();
+                        _splashForm = null;
                     }));
                 }
             }
@@ -45,20 +45,20 @@ namespace Obmelor.Utilities
             }
         }
 
-        public static void UdpateStatusText(string Text)
+        public static void UpdateStatusText(string text)
         {
             // Does nothing while no splash is shown.
-            if (sf != null)
+            if (_splashForm != null)
             {
-                sf.UdpateStatusText(Text);
+                _splashForm.UpdateStatusText(text);
             }
         }
 
-        public static void UdpateStatusTextWithStatus(string Text, TypeOfMessage tom)
+        public static void UpdateStatusTextWithStatus(string text, TypeOfMessage messageType)
         {
-            if (sf != null)
+            if (_splashForm != null)
             {
-                sf.UdpateStatusTextWithStatus(Text, tom);
+                _splashForm.UpdateStatusTextWithStatus(text, messageType);
             }
         }
     }

@@ -40,16 +40,16 @@ namespace Obmelor.Utilities
             Close();
         }
 
-        public void UdpateStatusText(string text)
+        public void UpdateStatusText(string text)
         {
             Invoke(new MethodInvoker(() => labelStatus.Text = text));
         }
 
-        public void UdpateStatusTextWithStatus(string text, TypeOfMessage tom)
+        public void UpdateStatusTextWithStatus(string text, TypeOfMessage messageType)
         {
             Invoke(new MethodInvoker(() =>
             {
-                labelStatus.ForeColor = tom == TypeOfMessage.Error ? Color.Red : tom == TypeOfMessage.Warning ? Color.DarkOrange : Color.Green;
+                labelStatus.ForeColor = messageType == TypeOfMessage.Error ? Color.Red : messageType == TypeOfMessage.Warning ? Color.DarkOrange : Color.Green;
                 labelStatus.Text = text;
             }));
         }
