@@ -271,9 +271,8 @@ namespace Obmelor
                 case DeviceOperation.Connecting:
                     if (_modelDevice.Connected)
                     {
-                        // For Connecting, Data carries the device type name as a string.
-                        string deviceType = (string)e.Data;
-                        this.DeviceTypeChanged(deviceType);
+                        // For Connecting, Data carries the device type name.
+                        this.DeviceTypeChanged(e.Data);
                     }
                     break;
                 case DeviceOperation.Disconnecting:
@@ -287,9 +286,8 @@ namespace Obmelor
                     _mainView.ChangeConnectivity(true);
                     break;
                 case DeviceOperation.OperationController:
-                    // This relies on ExecuteOperation having stored a requester. Data must be a
-                    // string or the cast throws.
-                    _operationRequester.OperationResponse((string)e.Data);
+                    // This relies on ExecuteOperation having stored a requester.
+                    _operationRequester.OperationResponse(e.Data);
                     break;
             }
 

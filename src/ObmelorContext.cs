@@ -27,11 +27,11 @@ namespace Obmelor
         private IAutoUpdater _updater;
         private bool _manualUpdate;
 
-        private readonly string _urlAddressPrimary = Obmelor.Properties.Settings.Default.UrlAddressPrimaryDefault;
-        private readonly string _urlAddressSecondary = Obmelor.Properties.Settings.Default.UrlAddressSecondaryDefault;
-        private readonly string _urlPort = Obmelor.Properties.Settings.Default.UrlPort;
-        private readonly string _urlSecondaryFolderPath = Obmelor.Properties.Settings.Default.UrlSecondaryFolderPath;
-        private readonly string _versionFile = Obmelor.Properties.Settings.Default.UrlVersionFile;
+        private readonly string _urlAddressPrimary = Settings.Default.UrlAddressPrimaryDefault;
+        private readonly string _urlAddressSecondary = Settings.Default.UrlAddressSecondaryDefault;
+        private readonly string _urlPort = Settings.Default.UrlPort;
+        private readonly string _urlSecondaryFolderPath = Settings.Default.UrlSecondaryFolderPath;
+        private readonly string _versionFile = Settings.Default.UrlVersionFile;
 
         public string LocalVersion { get; private set; }
 
@@ -105,22 +105,15 @@ namespace Obmelor
 
         private bool UpdatesExist()
         {
-            bool result = false;
-
             // This replaces _updater, and the download started afterwards uses this same instance.
             _updater = CreateUpdater();
-            if (_updater.CheckUpdatesExists(false))
-            {
-                result = true;
-            }
-
-            return result;
+            return _updater.CheckUpdatesExists(false);
         }
 
         private void StartDownloadingUpdates(bool checkConnection)
         {
             // The progress view takes the concrete Updater, not the interface.
-            _progressView = new DownloadProgressView((object)_updater as Updater);
+            _progressView = new DownloadProgressView(_updater as Updater);
             _progressView.Show();
 
             _updater.StartDownloadingUpdatesAsync();
@@ -144,23 +137,23 @@ namespace Obmelor
                     break;
                 case UpdateOperationResult.InvalidDownload:
                     _progressView.Close();
-                    mainWindow.ErrorMessage = Obmelor.Properties.Resources.FileNotValidMsi;
-                    ((IDisposable)this._updater).Dispose();
+                    mainWindow.ErrorMessage = Resources.FileNotValidMsi;
+                    ((IDisposable)_updater).Dispose();
                     mainWindow.UpdateInProgress = false;
                     UpdateInstalled = false;
                     break;
                 case UpdateOperationResult.DownloadError:
                     _progressView.Close();
-                    mainWindow.ErrorMessage = Obmelor.Properties.Resources.DownloadingUpdatesFailed;
-                    ((IDisposable)this._updater).Dispose();
+                    mainWindow.ErrorMessage = Resources.DownloadingUpdatesFailed;
+                    ((IDisposable)_updater).Dispose();
                     mainWindow.UpdateInProgress = false;
                     UpdateInstalled = false;
                     break;
                 case UpdateOperationResult.NoConnection:
                     SplashScreen.CloseSplashScreen();
-                    mainWindow.ErrorMessage = Obmelor.Properties.Resources.NoConnection;
+                    mainWindow.ErrorMessage = Resources.NoConnection;
                     mainWindow.UpdateInProgress = false;
-                    ((IDisposable)this._updater).Dispose();
+                    ((IDisposable)_updater).Dispose();
                     UpdateInstalled = false;
                     break;
                 case UpdateOperationResult.UpdatesAvailable:
@@ -169,7 +162,7 @@ namespace Obmelor
                     {
                         // In a manual check the main window is open, so it owns the question
                         // dialog.
-                        DialogResult resultQues = mainWindow.QuestionMessage(mainWindow, Obmelor.Properties.Resources.UpdateAvailable, Obmelor.Properties.Resources.UpdateAvailableCaption);
+                        DialogResult resultQues = mainWindow.QuestionMessage(mainWindow, Resources.UpdateAvailable, Resources.UpdateAvailableCaption);
                         if (resultQues == DialogResult.Yes)
                         {
                             StartDownloadingUpdates(false);
@@ -186,14 +179,14 @@ namespace Obmelor
                     break;
                 case UpdateOperationResult.VersionFileNotFound:
                     SplashScreen.CloseSplashScreen();
-                    mainWindow.ErrorMessage = Obmelor.Properties.Resources.VersionFileNotFound;
+                    mainWindow.ErrorMessage = Resources.VersionFileNotFound;
                     mainWindow.UpdateInProgress = false;
-                    ((IDisposable)this._updater).Dispose();
+                    ((IDisposable)_updater).Dispose();
                     UpdateInstalled = false;
                     break;
                 case UpdateOperationResult.NoUpdatesAvailable:
                     SplashScreen.CloseSplashScreen();
-                    mainWindow.InfoMessage = Tuple.Create<string, string>(Obmelor.Properties.Resources.UpToDate, Obmelor.Properties.Resources.SearchingForUpdatesCaption);
+                    mainWindow.InfoMessage = Tuple.Create(Resources.UpToDate, Resources.SearchingForUpdatesCaption);
                     mainWindow.UpdateInProgress = false;
                     break;
             }
@@ -214,16 +207,16 @@ namespace Obmelor
         {
             try
             {
-                bool softwareUpdateEnabled = Obmelor.Properties.Settings.Default.SoftwareUpdateEnabled;
-                DateTime lastUpdateSearch = Obmelor.Properties.Settings.Default.LastUpdateSearch;
+                bool softwareUpdateEnabled = Settings.Default.SoftwareUpdateEnabled;
+                DateTime lastUpdateSearch = Settings.Default.LastUpdateSearch;
                 DateTime actualDateTime = DateTime.Now;
-                if (softwareUpdateEnabled == false && manualUpdate == false)
+                if (!softwareUpdateEnabled && !manualUpdate)
                 {
                     UpdateInstalled = false;
                 }
                 else
                 {
-                    if (manualUpdate == false)
+                    if (!manualUpdate)
                     {
                         TimeSpan diffTime = actualDateTime - lastUpdateSearch;
                         // Automatic checks run at most once per 24 hours. For example, a last
@@ -239,8 +232,8 @@ namespace Obmelor
 
                     // The timestamp is saved before the search runs, so a failed or cancelled
                     // search still counts toward the 24-hour limit.
-                    Obmelor.Properties.Settings.Default.LastUpdateSearch = DateTime.Now;
-                    Obmelor.Properties.Settings.Default.Save();
+                    Settings.Default.LastUpdateSearch = DateTime.Now;
+                    Settings.Default.Save();
 
                     // The splash screen runs on its own background thread so it cannot keep the
                     // process alive.
@@ -251,7 +244,7 @@ namespace Obmelor
                     // This must be set before the update search starts, because the event handler
                     // reads it to decide on dialogs and window creation.
                     _manualUpdate = manualUpdate;
-                    if (_manualUpdate == true)
+                    if (_manualUpdate)
                     {
                         if (_updater != null)
                             ((IDisposable)_updater).Dispose();
@@ -264,17 +257,16 @@ namespace Obmelor
                     }
                     else
                     {
-                        bool isUpdate = UpdatesExist();
-                        if (isUpdate == true)
+                        if (UpdatesExist())
                         {
                             SplashScreen.CloseSplashScreen();
                             // There is no owner window here because the main window is not shown
                             // yet during the startup check.
-                            DialogResult resultQues = mainWindow.QuestionMessage(null, Obmelor.Properties.Resources.UpdateAvailable, Obmelor.Properties.Resources.UpdateAvailableCaption);
+                            DialogResult resultQues = mainWindow.QuestionMessage(null, Resources.UpdateAvailable, Resources.UpdateAvailableCaption);
                             if (resultQues == DialogResult.Yes)
                             {
                                 _updater.UpdateOperationFinished += new EventHandler<UpdateOperationEventArgs>(updater_UpdateOperationFinished);
-                                this.StartDownloadingUpdates(false);
+                                StartDownloadingUpdates(false);
                             }
                             else
                             {
@@ -321,7 +313,7 @@ namespace Obmelor
             return cultureInfo;
         }
 
-        private static string APP_NAME = Obmelor.Properties.Settings.Default.ApplicationName;
+        private static string APP_NAME = Settings.Default.ApplicationName;
 
         private bool CheckAnotherInstance()
         {
@@ -338,7 +330,7 @@ namespace Obmelor
             int count = Process.GetProcessesByName(Path.GetFileNameWithoutExtension(Process.GetCurrentProcess().MainModule.ModuleName)).Count(p => p.Id != restartingCopy);
             if (count > 1)
             {
-                MessageBox.Show(Obmelor.Properties.Resources.ApplicationAnotherInstance, Obmelor.Properties.Resources.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(Resources.ApplicationAnotherInstance, Resources.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 result = true;
             }
 
@@ -365,7 +357,7 @@ namespace Obmelor
         {
             mainWindow.Dispose();
 
-            Obmelor.Properties.Settings.Default.Reload();
+            Settings.Default.Reload();
             Process.Start(Assembly.GetExecutingAssembly().Location, Process.GetCurrentProcess().Id.ToString());
 
             ExitThread();

@@ -1080,7 +1080,7 @@ namespace Obmelor
 
                 var config = DeviceConfiguration.LoadDeviceConfiguration(fileName);
 
-                if (Connected == true)
+                if (Connected)
                 {
                     // While connected, a file for another device type is rejected and the current
                     // configuration stays. When disconnected, any type loads and DeviceType

@@ -26,7 +26,7 @@ public class AdministrationModelView : ConfigurationModelView
 		get { return GetIntProperty(_autoTest, 0, 1000, 0); }
 		set { SetIntProperty("AutoTest", _autoTest, value, 0, 1000); }
 	}
-	private static System.Collections.Generic.List<SimpleConfigurationData> _remoteProgramOptions;
+	private static List<SimpleConfigurationData> _remoteProgramOptions;
 	
 	/// <summary>
 	/// Remote programming options run from 0 (anyone) to 5 (all administrators); each step adds one
@@ -34,7 +34,7 @@ public class AdministrationModelView : ConfigurationModelView
 	/// </summary>
 	static AdministrationModelView()
 	{
-		_remoteProgramOptions = new System.Collections.Generic.List<SimpleConfigurationData>();
+		_remoteProgramOptions = new List<SimpleConfigurationData>();
 		_remoteProgramOptions.Add(new SimpleConfigurationData {
         		Name = "SL",
         		Value = "0",
@@ -69,7 +69,7 @@ public class AdministrationModelView : ConfigurationModelView
 	/// <summary>
 	/// Exposed read-only so callers cannot change the shared static option list.
 	/// </summary>
-	public static System.Collections.Generic.IEnumerable<ConfigurationData> RemoteProgramOptions
+	public static IEnumerable<ConfigurationData> RemoteProgramOptions
 	{
 		get { return _remoteProgramOptions.AsReadOnly(); }
 	}
@@ -91,7 +91,7 @@ public class AdministrationModelView : ConfigurationModelView
 
 	public BindingList<AdministratorData> Administrators { get; set; }
 
-	public AdministrationModelView(System.Collections.Generic.IList<ConfigurationData> modelData)
+	public AdministrationModelView(IList<ConfigurationData> modelData)
             : base(modelData)
         {
         }
@@ -125,7 +125,7 @@ public class AdministrationModelView : ConfigurationModelView
 			var lnParameterName = string.Format(lnNameFormat, i);
 
 			SimpleConfigurationData lnParameter;
-                 	CreateAndAddConfigurationEntry<SimpleConfigurationData>(out lnParameter, lnParameterName, "", "");
+                 	CreateAndAddConfigurationEntry(out lnParameter, lnParameterName, "", "");
 			_lnParameters.Add(lnParameter);
 		}
 		// Administrators are numbered 1 to 5; that number becomes both the TN suffix and the index
@@ -134,11 +134,11 @@ public class AdministrationModelView : ConfigurationModelView
 		{
 			Administrators.Add(new AdministratorData(j, _lnParameters, _modelData));
 		}
-		CreateAndAddConfigurationEntry<SimpleConfigurationData>(out _autoCall, "ADF", "0", "");
-		CreateAndAddConfigurationEntry<SimpleConfigurationData>(out _autoTest, "TST", "0", "");
+		CreateAndAddConfigurationEntry(out _autoCall, "ADF", "0", "");
+		CreateAndAddConfigurationEntry(out _autoTest, "TST", "0", "");
 		// The entry name SL matches the Name of every remote programming option, so an option can
 		// be stored directly as this entry's value.
-		CreateAndAddConfigurationEntry<SimpleConfigurationData>(out _securityLevel, "SL", "0", "");
+		CreateAndAddConfigurationEntry(out _securityLevel, "SL", "0", "");
         }
 }
 
@@ -216,8 +216,8 @@ public class AdministratorData : ConfigurationModelView
 		set { SetSharedBoolProperty("FullLog", _fullLog, Number, value); }
 	}
 
-	public AdministratorData(int number, System.Collections.Generic.List<SimpleConfigurationData> lnParameters,
-		System.Collections.Generic.IList<ConfigurationData> modelData) : base(modelData, number, lnParameters)
+	public AdministratorData(int number, List<SimpleConfigurationData> lnParameters,
+		IList<ConfigurationData> modelData) : base(modelData, number, lnParameters)
         {
         }
 
@@ -237,12 +237,12 @@ public class AdministratorData : ConfigurationModelView
 		var number = (int)args[0];
 		// args come from the base constructor in the order number, lnParameters; swapping them
 		// there breaks both casts here.
-		var lnParameters = args[1] as System.Collections.Generic.List<SimpleConfigurationData>;
+		var lnParameters = args[1] as List<SimpleConfigurationData>;
 		var tnParameterName = string.Format("TN{0}", number);
 
 		// The administrator's phone number is its own entry, named TN1..TN5 from the number passed
 		// in.
-		CreateAndAddConfigurationEntry<SimpleConfigurationData>(out _adminNumber, tnParameterName, "", "");
+		CreateAndAddConfigurationEntry(out _adminNumber, tnParameterName, "", "");
 		Number = number;
 		// The eight LN entries are shared by all administrators; each one holds a flag per
 		// administrator, read and written by Number, so setting a flag here changes the shared

@@ -27,17 +27,17 @@ namespace Obmelor.SOLO
 
             // Index 0 is the blank default. The getter falls back to it, and the reset assigns it.
             _callerIDByInputModes.Add(new SimpleConfigurationData() { Name = "CLPI", Value = "", Description = "" });
-            _callerIDByInputModes.Add(new SimpleConfigurationData() { Name = "CLPI", Value = "0", Description = Obmelor.Properties.Resources.InputsNotUsedByCallerID });
-            _callerIDByInputModes.Add(new SimpleConfigurationData() { Name = "CLPI", Value = "1", Description = Obmelor.Properties.Resources.Input1 });
-            _callerIDByInputModes.Add(new SimpleConfigurationData() { Name = "CLPI", Value = "2", Description = Obmelor.Properties.Resources.Input2 });
-            _callerIDByInputModes.Add(new SimpleConfigurationData() { Name = "CLPI", Value = "3", Description = Obmelor.Properties.Resources.Input3EnablesCallerID });
-            _callerIDByInputModes.Add(new SimpleConfigurationData() { Name = "CLPI", Value = "4", Description = Obmelor.Properties.Resources.Input4EnablesCallerID });
+            _callerIDByInputModes.Add(new SimpleConfigurationData() { Name = "CLPI", Value = "0", Description = Resources.InputsNotUsedByCallerID });
+            _callerIDByInputModes.Add(new SimpleConfigurationData() { Name = "CLPI", Value = "1", Description = Resources.Input1 });
+            _callerIDByInputModes.Add(new SimpleConfigurationData() { Name = "CLPI", Value = "2", Description = Resources.Input2 });
+            _callerIDByInputModes.Add(new SimpleConfigurationData() { Name = "CLPI", Value = "3", Description = Resources.Input3EnablesCallerID });
+            _callerIDByInputModes.Add(new SimpleConfigurationData() { Name = "CLPI", Value = "4", Description = Resources.Input4EnablesCallerID });
 
             // The name is a format template. CreateData fills it with the 1-based input number,
             // e.g. "IN3".
             _inputModes.Add(new SimpleConfigurationData() { Name = "IN{0}", Value = "", Description = "" });
-            _inputModes.Add(new SimpleConfigurationData() { Name = "IN{0}", Value = "0", Description = Obmelor.Properties.Resources.NormallyOpen });
-            _inputModes.Add(new SimpleConfigurationData() { Name = "IN{0}", Value = "1", Description = Obmelor.Properties.Resources.NormallyClosedFR });
+            _inputModes.Add(new SimpleConfigurationData() { Name = "IN{0}", Value = "0", Description = Resources.NormallyOpen });
+            _inputModes.Add(new SimpleConfigurationData() { Name = "IN{0}", Value = "1", Description = Resources.NormallyClosedFR });
         }
         
         #endregion
@@ -110,7 +110,7 @@ namespace Obmelor.SOLO
         /// <value>The input3 mode.</value>
         public ConfigurationData Input3Mode
         {
-            get { return GetConfigurationDataPropertyFromList<SimpleConfigurationData>(_inputsMode[2], _inputModes, 0); }
+            get { return GetConfigurationDataPropertyFromList(_inputsMode[2], _inputModes, 0); }
             set { SetConfigurationDataProperty("Input3Mode", _inputsMode[2], value); }
         }
 
@@ -229,7 +229,7 @@ namespace Obmelor.SOLO
             // properties. Zero is accepted and creates no inputs.
             if ((inputsNumber < 0) || (inputsNumber > 4))
             {
-                throw new ArgumentException(Obmelor.Properties.Resources.MaximumNumberOfSupportedInputsIs4);
+                throw new ArgumentException(Resources.MaximumNumberOfSupportedInputsIs4);
             }
             _inputsNumber = inputsNumber;
         }

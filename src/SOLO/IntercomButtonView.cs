@@ -84,13 +84,13 @@ namespace Obmelor.SOLO
             {
                 if (enabled)
                 {
-                    groupBoxTimeZone.Text = Obmelor.Properties.Resources.TimeZoneSettings;
+                    groupBoxTimeZone.Text = Properties.Resources.TimeZoneSettings;
                     groupBoxTimeZone.Font = new Font(groupBoxTimeZone.Font, FontStyle.Regular);
                     groupBoxTimeZone.ForeColor = SystemColors.ActiveCaption;
                 }
                 else
                 {
-                    groupBoxTimeZone.Text = Obmelor.Properties.Resources.TimeZoneSettingsSelfUpdatingClock;
+                    groupBoxTimeZone.Text = Properties.Resources.TimeZoneSettingsSelfUpdatingClock;
                     groupBoxTimeZone.Font = new Font(groupBoxTimeZone.Font, FontStyle.Bold);
                     groupBoxTimeZone.ForeColor = Color.Red;
                 }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Obmelor.Util;
 using Obmelor.SYLATO;
 
 namespace Obmelor.SOLO

@@ -177,14 +177,14 @@ namespace Obmelor.SYLATO
             {
                 Name = "CLPRI",
                 Value = "0",
-                Description = Obmelor.Properties.Resources.FeatureNotUsed
+                Description = Resources.FeatureNotUsed
             });
 
             _closePulseToGateModes.Add(new SimpleConfigurationData()
             {
                 Name = "CLPRI",
                 Value = "1",
-                Description = Obmelor.Properties.Resources.Input1SafetySensorInput2ClosedSensor
+                Description = Resources.Input1SafetySensorInput2ClosedSensor
             });
 
             _callerIDByInputModes = new List<SimpleConfigurationData>();
@@ -202,21 +202,21 @@ namespace Obmelor.SYLATO
             {
                 Name = "CLPI",
                 Value = "0",
-                Description = Obmelor.Properties.Resources.InputsNotUsedByCallerID
+                Description = Resources.InputsNotUsedByCallerID
             });
 
             _callerIDByInputModes.Add(new SimpleConfigurationData()
             {
                 Name = "CLPI",
                 Value = "1",
-                Description = Obmelor.Properties.Resources.Input1EnablesCallerID
+                Description = Resources.Input1EnablesCallerID
             });
 
             _callerIDByInputModes.Add(new SimpleConfigurationData()
             {
                 Name = "CLPI",
                 Value = "2",
-                Description = Obmelor.Properties.Resources.Input2EnablesCallerID
+                Description = Resources.Input2EnablesCallerID
             });
 
             _input1Modes = new List<SimpleConfigurationData>();
@@ -230,43 +230,43 @@ namespace Obmelor.SYLATO
             {
                 Name = "IN1",
                 Value = "0",
-                Description = Obmelor.Properties.Resources.NormallyOpenNegativeTriggered
+                Description = Resources.NormallyOpenNegativeTriggered
             });
             _input1Modes.Add(new SimpleConfigurationData()
             {
                 Name = "IN1",
                 Value = "1",
-                Description = Obmelor.Properties.Resources.NormallyClosed
+                Description = Resources.NormallyClosed
             });
             _input1Modes.Add(new SimpleConfigurationData()
             {
                 Name = "IN1",
                 Value = "2",
-                Description = Obmelor.Properties.Resources.NormallyOpenPositiveTriggered
+                Description = Resources.NormallyOpenPositiveTriggered
             });
             _input1Modes.Add(new SimpleConfigurationData()
             {
                 Name = "IN1",
                 Value = "3",
-                Description = Obmelor.Properties.Resources.NotUsed
+                Description = Resources.NotUsed
             });
             _input1Modes.Add(new SimpleConfigurationData()
             {
                 Name = "IN1",
                 Value = "4",
-                Description = Obmelor.Properties.Resources.NormallyOpenNegativeTriggeredSMSOnRestore
+                Description = Resources.NormallyOpenNegativeTriggeredSMSOnRestore
             });
             _input1Modes.Add(new SimpleConfigurationData()
             {
                 Name = "IN1",
                 Value = "5",
-                Description = Obmelor.Properties.Resources.NormallyClosedSMSOnRestore
+                Description = Resources.NormallyClosedSMSOnRestore
             });
             _input1Modes.Add(new SimpleConfigurationData()
             {
                 Name = "IN1",
                 Value = "6",
-                Description = Obmelor.Properties.Resources.NormallyOpenPositiveTriggeredSMSOnRestore
+                Description = Resources.NormallyOpenPositiveTriggeredSMSOnRestore
             });
 
             _input2Modes = new List<SimpleConfigurationData>();
@@ -280,43 +280,43 @@ namespace Obmelor.SYLATO
             {
                 Name = "IN2",
                 Value = "0",
-                Description = Obmelor.Properties.Resources.NormallyOpenNegativeTriggered
+                Description = Resources.NormallyOpenNegativeTriggered
             });
             _input2Modes.Add(new SimpleConfigurationData()
             {
                 Name = "IN2",
                 Value = "1",
-                Description = Obmelor.Properties.Resources.NormallyClosed
+                Description = Resources.NormallyClosed
             });
             _input2Modes.Add(new SimpleConfigurationData()
             {
                 Name = "IN2",
                 Value = "2",
-                Description = Obmelor.Properties.Resources.NormallyOpenPositiveTriggered
+                Description = Resources.NormallyOpenPositiveTriggered
             });
             _input2Modes.Add(new SimpleConfigurationData()
             {
                 Name = "IN2",
                 Value = "3",
-                Description = Obmelor.Properties.Resources.NotUsed
+                Description = Resources.NotUsed
             });
             _input2Modes.Add(new SimpleConfigurationData()
             {
                 Name = "IN2",
                 Value = "4",
-                Description = Obmelor.Properties.Resources.NormallyOpenNegativeTriggeredSMSOnRestore
+                Description = Resources.NormallyOpenNegativeTriggeredSMSOnRestore
             });
             _input2Modes.Add(new SimpleConfigurationData()
             {
                 Name = "IN2",
                 Value = "5",
-                Description = Obmelor.Properties.Resources.NormallyClosedSMSOnRestore
+                Description = Resources.NormallyClosedSMSOnRestore
             });
             _input2Modes.Add(new SimpleConfigurationData()
             {
                 Name = "IN2",
                 Value = "6",
-                Description = Obmelor.Properties.Resources.NormallyOpenPositiveTriggeredSMSOnRestore
+                Description = Resources.NormallyOpenPositiveTriggeredSMSOnRestore
             });
         }
 

@@ -82,7 +82,7 @@ namespace Obmelor.SYLATO
 
             // The resource string is used as a format, with the button number as its single
             // argument.
-            this.TabName = string.Format(Obmelor.Properties.Resources.ButtonNumber, buttonNumber);
+            this.TabName = string.Format(Properties.Resources.ButtonNumber, buttonNumber);
 
             // Create the presenter last. Its property-changed handler calls SelfClockChanged,
             // which needs the controls that InitializeComponent builds.
@@ -122,13 +122,13 @@ namespace Obmelor.SYLATO
             {
                 if (enabled)
                 {
-                    this.groupBoxTimeZone.Text = Obmelor.Properties.Resources.TimeZoneSettings;
+                    this.groupBoxTimeZone.Text = Properties.Resources.TimeZoneSettings;
                     this.groupBoxTimeZone.Font = new System.Drawing.Font(this.groupBoxTimeZone.Font, System.Drawing.FontStyle.Regular);
                     this.groupBoxTimeZone.ForeColor = System.Drawing.SystemColors.ActiveCaption;
                 }
                 else
                 {
-                    this.groupBoxTimeZone.Text = Obmelor.Properties.Resources.TimeZoneSettingsSelfUpdatingClock;
+                    this.groupBoxTimeZone.Text = Properties.Resources.TimeZoneSettingsSelfUpdatingClock;
                     this.groupBoxTimeZone.Font = new System.Drawing.Font(this.groupBoxTimeZone.Font, System.Drawing.FontStyle.Bold);
                     this.groupBoxTimeZone.ForeColor = System.Drawing.Color.Red;
                 }

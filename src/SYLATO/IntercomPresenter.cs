@@ -18,7 +18,7 @@ namespace Obmelor.SYLATO
         /// </summary>
         public DeviceConfiguration Model
         {
-            get { return (DeviceConfiguration)_model; }
+            get { return _model; }
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Obmelor.SYLATO;
 
 
 namespace Obmelor.SYLATO
@@ -11,7 +10,7 @@ namespace Obmelor.SYLATO
 
         public string TabName {
             get {
-                return Obmelor.Properties.Resources.Intercom;
+                return Properties.Resources.Intercom;
             }
         }
 

@@ -78,7 +78,7 @@ namespace Obmelor.SYLATO
 			commands.Add( ( _modelView as LogModelView ).LastEventsCfg.GetCommand() );
 			// The event count setting is sent before the read, so the device applies it to this
 			// read.
-			commands.Add( new ConfigurationCommand( String.Format( "PLOG;" ), true ) );
+			commands.Add( new ConfigurationCommand( "PLOG;", true ) );
 
 			_view.EnableOperationCancel( true );
 

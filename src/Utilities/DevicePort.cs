@@ -39,7 +39,7 @@ namespace Obmelor.Utilities
             {
                 this.OnDataReceived(result, false);
             }
-            return result.ToString();
+            return result;
         }
 
         /// <summary>

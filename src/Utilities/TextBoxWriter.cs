@@ -16,13 +16,11 @@ namespace Obmelor.Utilities
             {
                 string[] separators = new[] { "\r", "\n" };
 
-                string empty = "";
-
                 // Line breaks are removed and the pieces joined with nothing between, e.g.
                 // "AT\r\nOK" becomes "ATOK".
                 string[] lines = text.Split(separators, StringSplitOptions.RemoveEmptyEntries);
 
-                text = string.Join(empty, lines);
+                text = string.Join(string.Empty, lines);
 
                 // Text that was only line breaks writes nothing.
                 if (text.Equals(string.Empty))
