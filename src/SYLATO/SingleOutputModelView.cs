@@ -218,7 +218,7 @@ namespace Obmelor.SYLATO
 		public override void ResetToDefaultData()
 		{
 			// Resets to Disabled, which writes duration 0 and clears the call-off flag.
-			_currentState = _outputStates[0];
+			_currentState = _outputStates[(int)State.Disabled];
 			_currentState.SetData(this);
             OutputNormallyClosed = false;
 		}
@@ -229,7 +229,7 @@ namespace Obmelor.SYLATO
             // For example, output 2 uses the entries "OS2" and "OP2".
             CreateAndAddConfigurationEntry(out _outputData,String.Format("OS{0}",outputNumber), "0", "");
             CreateAndAddConfigurationEntry(out _outputNormallyClosed, String.Format("OP{0}", outputNumber), "0", "");
-			_currentState = _outputStates[0];
+			_currentState = _outputStates[(int)State.Disabled];
 			_currentState.SetData(this);
 		}
 
