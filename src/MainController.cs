@@ -338,8 +338,6 @@ namespace Obmelor
         public void ExecuteOperation(IOperationRequester requester, IEnumerable<ConfigurationCommand> commands)
         {
             SendOperation operation = new SendOperation();
-            // Only the requester of the operation that is sent is kept, so the OperationController
-            // response goes to it; a request dropped because the device was busy is not answered.
             operation.Commands = commands;
             operation.Type = DeviceOperation.OperationController;
             _mainView.DisableDeviceOperations();
@@ -347,6 +345,8 @@ namespace Obmelor
 
             if (!_modelDevice.OperationInProgress)
             {
+                // Only the requester of the operation that is sent is kept, so the OperationController
+                // response goes to it; a request dropped because the device was busy is not answered.
                 _operationRequester = requester;
                 _modelDevice.SendOperation(operation);
             }
