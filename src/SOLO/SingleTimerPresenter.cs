@@ -164,8 +164,9 @@ namespace Obmelor.SOLO
         {
             Boolean hasConflictingOutputValue = false;
 
-            // True whenever a data entry named T{n}OUT exists for the other timer.
-            if (GetOpposingTimerOutputValue() != null)
+            // True when the other timer's T{n}OUT entry exists and drives the same output.
+            ConfigurationData opposingOutput = GetOpposingTimerOutputValue();
+            if (opposingOutput != null && opposingOutput.Value == outputTarget.ToString())
             {
                 hasConflictingOutputValue = true;
             }
