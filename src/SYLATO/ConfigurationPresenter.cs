@@ -92,7 +92,7 @@ namespace Obmelor.SYLATO
         {
             foreach (var binding in _view.Bindings)
                 if (binding.DataSource == _modelView)
-                    binding.ResetCurrentItem();
+                    binding.ResetBindings(false);
         }
     }
 }

@@ -30,6 +30,21 @@ namespace Obmelor.Tests
         }
 
         [Fact]
+        public void TheTradeButtonTimeWindowOpensOnceAClockNumberAndAnInputAreSet()
+        {
+            using (var h = new Harness())
+            {
+                var misc = h.Page<GBox.MiscView>();
+                var pinAccess = (PinAccessModelView)Harness.Field<BindingSource>(misc, "pinAccessModelViewBindingSource").DataSource;
+                var timeWindow = Harness.Field<GroupBox>(misc, "groupBoxTimeWindow");
+                pinAccess.SelfUpdatingClockNumber = "+38640555";
+                Assert.False(timeWindow.Enabled);
+                pinAccess.TradeButtonInput = PinAccessModelView.TradeButtonInputModes.Last();
+                Assert.True(timeWindow.Enabled);
+            }
+        }
+
+        [Fact]
         public void ParsedDeviceTextShowsOnThePagesAndLeavesNothingToSend()
         {
             using (var h = new Harness())

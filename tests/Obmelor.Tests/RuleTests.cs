@@ -141,6 +141,7 @@ namespace Obmelor.Tests
                 h.Configuration.ParseConfiguration("OS1=1;OS2R=300");
                 Assert.False(output1.DisableOutputByCall);
                 Assert.Equal(Obmelor.Properties.Resources.Latching, output1.OutputMode);
+                Assert.Equal(Obmelor.Properties.Resources.Latching, Harness.Find<System.Windows.Forms.ComboBox>(outputs, "comboBoxOutputMode").Text);
                 Assert.Empty(h.Configuration.GetConfigurationCommands());
             }
         }
