@@ -12,7 +12,7 @@ namespace Obmelor
 {
     /// <summary>
     /// The main window: port choice and connection, the device's details and signal, the
-    /// configuration pages, the device traffic, and the menus for every device and program job.
+    /// configuration pages, the device traffic, and the menus for every device and program operation.
     /// </summary>
     public class MainWindow : Form, IMainWindow
     {
@@ -107,7 +107,7 @@ namespace Obmelor
         #region IMainWindow
 
         /// <summary>
-        /// true: disconnected, so the connection options are offered and the device jobs are not.
+        /// true: disconnected, so the connection options are offered and the device operations are not.
         /// </summary>
         public void ChangeConnectivity(bool enable)
         {

@@ -9,7 +9,7 @@ using Xunit;
 namespace Obmelor.Tests
 {
     /// <summary>
-    /// The configuration jobs through the main window's controller and pages, without a device.
+    /// The configuration tasks through the main window's controller and pages, without a device.
     /// </summary>
     public class ConfigurationTests
     {

@@ -11,7 +11,7 @@ using Xunit;
 namespace Obmelor.Tests
 {
     /// <summary>
-    /// The serial jobs through the main window's controller and the real serial port, against the
+    /// The serial tasks through the main window's controller and the real serial port, against the
     /// device stand-in.
     /// </summary>
     public class DeviceTests

@@ -8,7 +8,7 @@ using Xunit;
 namespace Obmelor.Tests
 {
     /// <summary>
-    /// The update jobs through the program's start-up context and settings window, against the
+    /// The update tasks through the program's start-up context and settings window, against the
     /// update-server stand-in.
     /// </summary>
     public class UpdateTests

@@ -9,7 +9,7 @@ using Xunit;
 namespace Obmelor.Tests
 {
     /// <summary>
-    /// The main window's own jobs: the port list, the traffic pane, the menus, the prompts and exit.
+    /// The main window's own tasks: the port list, the traffic pane, the menus, the prompts and exit.
     /// </summary>
     public class WindowTests
     {
